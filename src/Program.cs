@@ -8,6 +8,14 @@ using System.Windows.Forms;
 
 
 namespace cal{
+    internal static class Program{
+        [System.STAThread]
+        static void Main(){
+            Application.EnableVisualStyles();
+            Application.Run(new frmCal());
+        }
+    }
+
     internal static class Global{
         /// <summary>
         /// Both default to the executable's folder; not readonly, so reassignable.

@@ -678,6 +678,31 @@ namespace cal
             catch { }
         }
 
+        private void InitializeJournalFiles()
+        {
+        }
+
+        private bool JournalFileExists(string strName)
+        {
+            return false;
+        }
+
+        private void AddJournalFile(string strName)
+        {
+        }
+
+        private void RemoveFromJournalFiles(string strName)
+        {
+        }
+
+        private void mnuJournal_Opening(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void mnuOpenJournal_Click(object sender, EventArgs e)
+        {
+        }
+
         private void lblName_DoubleClick(object sender, EventArgs e)
         {
             try
@@ -1065,6 +1090,14 @@ namespace cal
                   }
             }
             catch (Exception) { }
+        }
+
+        private void InitializeDocumentFiles()
+        {
+        }
+
+        private void cboDocuments_SelectedIndexChanged(object sender, EventArgs e)
+        {
         }
     }
 }

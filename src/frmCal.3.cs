@@ -430,7 +430,7 @@ namespace cal
 
                     recordnum = 0;
                     // The first line is read before the loop. On an empty file s is null, the Trim
-                    // throws, the per-line catch breaks the loop, and the counts stay zero.
+                    // throws, the per-line catch reads null again, and the counts stay zero.
                     s = tr_cal.ReadLine();
 
                     do  //1 iteration = 1 line
@@ -478,9 +478,7 @@ namespace cal
                                                 item_m = t;
                                                 // A month field that Int16.Parse cannot read, such
                                                 // as a header or note line, throws here. The
-                                                // per-line catch then breaks out of the whole loop,
-                                                // so every later line in the file is skipped, not
-                                                // just this one.
+                                                // per-line catch then skips just this line.
                                                 calitem_m = Int16.Parse(item_m);
                                                 if (ReadNextMonthAlso == true)
                                                 {
@@ -535,6 +533,7 @@ namespace cal
                                                         item_y = "20" + item_y;
                                                     }
                                                 }
+                                                calitem_y = Int16.Parse(item_y);
                                                 if (ReadNextMonthAlso == true)
                                                 {
                                                     if (calitem_y == y || calitem_y == y1 || calitem_y == y2) //we read the (current month + 2) because the input textbox might have a new linkedfile from a previous month (loop) that has a different month code.
@@ -622,7 +621,7 @@ namespace cal
                         catch (Exception calrecex)
                         {
                             string calrec1 = calrecex.Message.ToString();
-                            break;
+                            s = tr_cal.ReadLine();
                         }
                     }
                     while (s != null);
@@ -693,6 +692,17 @@ namespace cal
 
             ShowStatusInfo();
         }
+        private void lblInfo_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                if (intMain == 1) pMain1.Focus();
+                else pMain2.Focus();
+                string FilePath1 = Global.DataPath_Data + @"\cal.txt";
+                clsCommon.OpenFileInWindow(notepadexe, FilePath1, @"cal.txt - Notepad");
+            }
+            catch { }
+        }
         private void ShowStatusInfo()
         {
             try
@@ -719,6 +729,214 @@ namespace cal
                 string status_msg = statusex.Message.ToString();
             }
         }
+        /// <summary>
+        /// True when the file must be read again: its LastWriteTime differs from dtStamp, which
+        /// then takes it, or dtStamp is DateTime.MinValue. A missing file counts as changed.
+        /// </summary>
+        private bool FileChanged(string strFilename, ref DateTime dtStamp)
+        {
+            DateTime dtWrite = File.Exists(strFilename) ? File.GetLastWriteTime(strFilename) : DateTime.MinValue;
+            if (dtWrite == dtStamp && dtStamp != DateTime.MinValue) return false;
+            dtStamp = dtWrite;
+            return true;
+        }
+
+        /// <summary>
+        /// The lines of a data file with // lines left out and blank lines as empty strings; no
+        /// lines when the file is missing.
+        /// </summary>
+        private System.Collections.Generic.List<string> ReadDataFile(string strFilename)
+        {
+            System.Collections.Generic.List<string> strLines = new System.Collections.Generic.List<string>();
+            if (File.Exists(strFilename))
+            {
+                foreach (string strLine in File.ReadAllLines(strFilename))
+                {
+                    if (!strLine.Trim().StartsWith("//")) strLines.Add(strLine.Trim());
+                }
+            }
+            return strLines;
+        }
+
+        /// <summary>
+        /// Reads "M/D/Y description" lines, as birthdays.txt and anniversaries.txt hold them. A '?'
+        /// right after the year marks the date not accurate: "2/29/1980? Sam".
+        /// </summary>
+        private System.Collections.Generic.List<T> ReadDatedLines<T>(string strFilename) where T : clsBirthday, new()
+        {
+            System.Collections.Generic.List<T> items = new System.Collections.Generic.List<T>();
+            foreach (string strLine in ReadDataFile(strFilename))
+            {
+                if (strLine.IndexOf(" ") == -1) continue;
+                string strDate = strLine.Substring(0, strLine.IndexOf(" "));
+                DateTime dt = clsCommon.GetLineDate(strDate.TrimEnd('?'));
+                if (dt == DateTime.MinValue) continue;
+                T item = new T();
+                item.m = dt.Month;
+                item.d = dt.Day;
+                item.y = dt.Year;
+                item.Description = strLine.Substring(strDate.Length).Trim();
+                item.Accurate = !strDate.EndsWith("?");
+                items.Add(item);
+            }
+            return items;
+        }
+
+        private void ReadBirthdays()
+        {
+            try
+            {
+                string strFilename = Global.DataPath_Data + @"\birthdays.txt";
+                if (FileChanged(strFilename, ref DateTimeStamp_Birthdays))
+                    Birthdays = ReadDatedLines<clsBirthday>(strFilename);
+            }
+            catch (System.Exception ex)
+            {
+                string s = ex.Message.ToString();
+            }
+        }
+
+        private void ReadAnniversaries()
+        {
+            try
+            {
+                string strFilename = Global.DataPath_Data + @"\anniversaries.txt";
+                if (FileChanged(strFilename, ref DateTimeStamp_Anniversaries))
+                    Anniversaries = ReadDatedLines<clsAnniversary>(strFilename);
+            }
+            catch (System.Exception ex)
+            {
+                string s = ex.Message.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Reads holidays.txt, one holiday a line, fields separated by commas with the name last:
+        /// "1,month,day,name", "2,month,week,weekday,name", "3,after|before,holiday,weekday,name"
+        /// and "4,M/D/Y M/D/Y ...,name".
+        /// </summary>
+        private void ReadHolidays()
+        {
+            try
+            {
+                string strFilename = Global.DataPath_Data + @"\holidays.txt";
+                if (!FileChanged(strFilename, ref DateTimeStamp_Holidays)) return;
+
+                System.Collections.Generic.List<clsHoliday> objHolidays = new System.Collections.Generic.List<clsHoliday>();
+                foreach (string strLine in ReadDataFile(strFilename))
+                {
+                    try
+                    {
+                        clsHoliday h = new clsHoliday();
+                        h.Type = Int32.Parse(strLine.Substring(0, strLine.IndexOf(",")));
+                        // The name is the last field, so it may hold commas itself.
+                        string[] strFields = strLine.Split(new char[] { ',' }, h.Type == 1 ? 4 : (h.Type == 4 ? 3 : 5));
+                        switch (h.Type)
+                        {
+                            case 1:
+                                h.Month = Int32.Parse(strFields[1]);
+                                h.Day = Int32.Parse(strFields[2]);
+                                break;
+                            case 2:
+                                h.Month = Int32.Parse(strFields[1]);
+                                h.WeekNumber = Int32.Parse(strFields[2]);
+                                h.DayOfWeek = Int32.Parse(strFields[3]);
+                                break;
+                            case 3:
+                                if (strFields[1].Trim().ToLower() == "after") h.AfterHolidayName = strFields[2].Trim();
+                                else if (strFields[1].Trim().ToLower() == "before") h.BeforeHolidayName = strFields[2].Trim();
+                                else continue;
+                                h.DayOfWeek = Int32.Parse(strFields[3]);
+                                break;
+                            case 4:
+                                foreach (string strDate in strFields[1].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                                {
+                                    DateTime dt = clsCommon.GetLineDate(strDate);
+                                    if (dt == DateTime.MinValue) continue;
+                                    clsUserDefinedDate ud = new clsUserDefinedDate();
+                                    ud.y = dt.Year;
+                                    ud.m = dt.Month;
+                                    ud.d = dt.Day;
+                                    h.UserDefinedDates.Add(ud);
+                                }
+                                break;
+                            default:
+                                continue;
+                        }
+                        h.HolidayName = strFields[strFields.Length - 1].Trim();
+                        objHolidays.Add(h);
+                    }
+                    catch (System.Exception)
+                    {
+                    }
+                }
+                Holidays = objHolidays;
+            }
+            catch (System.Exception ex)
+            {
+                string s = ex.Message.ToString();
+            }
+        }
+
+        private void ResetHolidayDisplayFlags()
+        {
+            foreach (clsHoliday h in Holidays)
+                h.Displayed = false;
+        }
+
+        /// <summary>
+        /// Reads addressbook.txt. An entry starts with a line "[keyword, keyword, ...]"; a keyword
+        /// in double quotes is explicit. The lines after it, up to a blank line or the next entry,
+        /// are its data. Keywords are kept in lower case, as GetLinkedData compares them.
+        /// </summary>
+        private void ReadLinkedData()
+        {
+            try
+            {
+                string strFilename = Global.DataPath_Data + @"\addressbook.txt";
+                if (!FileChanged(strFilename, ref DateTimeStamp_AddressBook)) return;
+
+                System.Collections.Generic.List<clsLinkedData> objLinkedData = new System.Collections.Generic.List<clsLinkedData>();
+                clsLinkedData ld = null;
+                foreach (string strLine in ReadDataFile(strFilename))
+                {
+                    if (strLine.StartsWith("[") && strLine.EndsWith("]"))
+                    {
+                        System.Collections.Generic.List<string> strKeyWords = new System.Collections.Generic.List<string>();
+                        System.Collections.Generic.List<string> strExplicitKeyWords = new System.Collections.Generic.List<string>();
+                        foreach (string strKey in strLine.Substring(1, strLine.Length - 2).ToLower().Split(','))
+                        {
+                            string k = strKey.Trim();
+                            if (k.Length > 2 && k.StartsWith("\"") && k.EndsWith("\""))
+                                strExplicitKeyWords.Add(k.Substring(1, k.Length - 2));
+                            else if (k != string.Empty)
+                                strKeyWords.Add(k);
+                        }
+                        ld = new clsLinkedData();
+                        ld.KeyWords = strKeyWords.ToArray();
+                        ld.ExplicitKeyWords = strExplicitKeyWords.ToArray();
+                        objLinkedData.Add(ld);
+                    }
+                    else if (strLine == string.Empty)
+                    {
+                        ld = null;
+                    }
+                    else if (ld != null)
+                    {
+                        string[] strData = ld.LinkedData;
+                        Array.Resize(ref strData, strData.Length + 1);
+                        strData[strData.Length - 1] = strLine;
+                        ld.LinkedData = strData;
+                    }
+                }
+                LinkedData = objLinkedData;
+            }
+            catch (System.Exception ex)
+            {
+                string s = ex.Message.ToString();
+            }
+        }
+
         /// <summary>
         /// Returns the date in aiYear of the first holiday whose name matches, ignoring case. It
         /// returns DateTime.MinValue when no name matches, when the type is not 1, 2 or 4, or when
@@ -1074,6 +1292,10 @@ namespace cal
                 clsCommon.OpenFileInWindow(notepadexe, FilePath1, @"holidays.txt - Notepad");   
             }
             catch { }
+        }
+        private void mnuHolidays_Click(object sender, System.EventArgs e)
+        {
+            EditHolidays();
         }
         private void btnTodo_Click(object sender, System.EventArgs e)
         {

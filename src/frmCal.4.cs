@@ -741,6 +741,15 @@ namespace cal
             this.PrintDaySheet();
         }
 
+        private void PrintCalendar()
+        {
+        }
+
+        private void mnuPrintCalendar_Click(object sender, EventArgs e)
+        {
+            this.PrintCalendar();
+        }
+
         #endregion
 
         #region Exit
@@ -850,6 +859,10 @@ namespace cal
             this.Goto_NextYear();
         }
 
+        private void mnuGotoMonthYear_Click_1(object sender, EventArgs e)
+        {
+        }
+
         #endregion
 
         #region About
@@ -889,6 +902,11 @@ namespace cal
             }
             catch
             { }
+        }
+
+        private void mnuAnniversaries_Click(object sender, System.EventArgs e)
+        {
+            LoadAnniversaries();
         }
 
         #endregion
@@ -935,6 +953,62 @@ namespace cal
         #endregion
 
         #region Options
+
+        /// <summary>
+        /// Reads options.txt from Global.DataPath_Options: "Key = Value" lines as
+        /// frmOptions.btnOK_Click writes them. A missing key keeps its current value.
+        /// </summary>
+        private void LoadOptions()
+        {
+            try
+            {
+                foreach (string strLine in this.ReadDataFile(Global.DataPath_Options + "\\options.txt"))
+                {
+                    try
+                    {
+                        int intEquals = strLine.IndexOf("=");
+                        if (intEquals < 1) continue;
+                        string strValue = strLine.Substring(intEquals + 1).Trim();
+                        bool blnYes = (strValue.ToLower() == "yes");
+                        switch (strLine.Substring(0, intEquals).Trim().ToLower())
+                        {
+                            case "show birthday": this.blnShowBirthday = blnYes; break;
+                            case "show holiday": this.blnShowHoliday = blnYes; break;
+                            case "show journal": this.blnShowJournal = blnYes; break;
+                            case "print background": this.blnPrintBackground = blnYes; break;
+                            case "color (birthday text)": this.colorBDAYfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (complete text)": this.colorCOMPLETEDfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day text)": this.colorDAYfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day background)": this.colorDAYbg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day number text)": this.colorDAYMARKERfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day number background)": this.colorDAYMARKERbg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day of week text)": this.colorDOWfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (day of week background)": this.colorDOWbg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (fill background)": this.colorFILLbg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (holiday text)": this.colorHOLIDAYfg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "color (selected day background)": this.colorSELECTEDDAYbg = Color.FromArgb(Int32.Parse(strValue)); break;
+                            case "notepad.exe": this.notepadexe = strValue; break;
+                            case "background image path": this.BackgroundImagePath = strValue; break;
+                            case "background image filename": this.BackgroundImageFileName = strValue; break;
+                            case "background image display mode": this.BackgroundImageDisplayMode = strValue; break;
+                            case "data path": if (strValue != string.Empty) Global.DataPath_Data = strValue; break;
+                            case "print completed items": this.blnPrintCompletedItems = blnYes; break;
+                            case "print more": this.blnPrintMore = blnYes; break;
+                            case "print todo list": this.intPrintTodoList = Int32.Parse(strValue); break;
+                            case "print shopping list": this.blnPrintShoppingList = blnYes; break;
+                            case "license": this.LicenseNumber = strValue; break;
+                        }
+                    }
+                    catch
+                    { }
+                }
+            }
+            catch (Exception objE)
+            {
+                string str;
+                str = objE.Message.ToString();
+            }
+        }
 
         private void mnuOptions_Click(object sender, EventArgs e)
         {
@@ -1059,6 +1133,30 @@ namespace cal
             }
             catch (Exception)
             { }
+        }
+
+        private void mnuItemCut_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void mnuItemCopy_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void mnuItemPaste_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void mnuPanelPaste_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void mnuLinkedData_Click(object sender, System.EventArgs e)
+        {
+        }
+
+        private void mnuItemHilight_Click(object sender, System.EventArgs e)
+        {
         }
 
         private void mnuItemComplete_Click(object sender, System.EventArgs e)

@@ -746,6 +746,22 @@ namespace cal
 		
 		
 		// ================================================================
+		// SaveSingleItem
+		// ================================================================
+		private void SaveSingleItem(int y1, int m1, int d1, string text, string action, int y2, int m2, int d2)
+		{
+		}
+		
+		
+		// ================================================================
+		// mnuItem_Opening
+		// ================================================================
+		private void mnuItem_Opening(object sender, CancelEventArgs e)
+		{
+		}
+		
+		
+		// ================================================================
 		// mnuItemMoveUncompleted_Click
 		// ================================================================
 		private void mnuItemMoveUncompleted_Click(System.Object sender, System.EventArgs e)
@@ -920,6 +936,30 @@ namespace cal
 			{
 				s1 = ex.Message.ToString();
 			}
+		}
+
+		// ================================================================
+		// GetFileName
+		// ================================================================
+		private string GetFileName(string path)
+		{
+			return path;
+		}
+
+
+		// ================================================================
+		// DrawMruToolTipButtons
+		// ================================================================
+		private void DrawMruToolTipButtons()
+		{
+		}
+
+
+		// ================================================================
+		// mnuRemoveMRU_Click
+		// ================================================================
+		private void mnuRemoveMRU_Click(object sender, EventArgs e)
+		{
 		}
 
 		// ================================================================

@@ -129,7 +129,7 @@ namespace cal
             this.btnShoppingList.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnShoppingList.Location = new System.Drawing.Point(113, 4);
             this.btnShoppingList.Name = "btnShoppingList";
-            this.btnShoppingList.Size = new System.Drawing.Size(320, 23);
+            this.btnShoppingList.Size = new System.Drawing.Size(101, 23);
             this.btnShoppingList.TabIndex = 98;
             this.btnShoppingList.TabStop = false;
             this.btnShoppingList.Text = "Shopping List";

@@ -8,6 +8,138 @@ namespace cal
     public partial class frmCal : Form
     {
 
+        #region Form state
+
+        // The displayed date, the selected date and the displayed month's number of days
+        private int y;
+        private int m;
+        private int d;
+        private int y_selected;
+        private int m_selected;
+        private int d_selected;
+        private int dmax;
+        private int minYear = 1900;
+        private int maxYear = 2100;
+
+        // Month surfaces: intMain 1 means pMain1 is on top
+        private int intMain = 1;
+        private int cellWidth;
+        private int cellHeight;
+        private int extraWidth;
+        private int extraHeight;
+        private int minDayScrollWidth = 100;
+        private int drawcalcount;
+        private int LabelCount;
+        private Label lastlabeladded;
+        private bool blnDrawingCalendar;
+        private bool blnNeedRedrawBackground = true;
+        private bool blnInHighlightText;
+        private bool NeverReadBirthdaysOrAnniversaries = true;
+        private Font fntDayText;
+        private Font fntDayTextUrl;
+        private Font fntDayTextCompleted;
+        private Graphics objGraphics;
+        private frmFind objFrmFind;
+
+        // Data read from the data folder, and the write times of the files they were read from
+        private System.Collections.Generic.List<clsDayItem> DayItems = new System.Collections.Generic.List<clsDayItem>();
+        private System.Collections.Generic.List<clsDayItem> TempDayItems = new System.Collections.Generic.List<clsDayItem>();
+        private System.Collections.Generic.List<clsBirthday> Birthdays = new System.Collections.Generic.List<clsBirthday>();
+        private System.Collections.Generic.List<clsAnniversary> Anniversaries = new System.Collections.Generic.List<clsAnniversary>();
+        private System.Collections.Generic.List<clsHoliday> Holidays = new System.Collections.Generic.List<clsHoliday>();
+        private System.Collections.Generic.List<clsLinkedData> LinkedData = new System.Collections.Generic.List<clsLinkedData>();
+        private DateTime DateTimeStamp_Cal = DateTime.MinValue;
+        private DateTime DateTimeStamp_AddressBook = DateTime.MinValue;
+        private DateTime DateTimeStamp_Birthdays = DateTime.MinValue;
+        private DateTime DateTimeStamp_Anniversaries = DateTime.MinValue;
+        private DateTime DateTimeStamp_Holidays = DateTime.MinValue;
+        private DateTime DateTimeStamp_Mru = DateTime.MinValue;
+        private int LastReadData_y;
+        private int LastReadData_m;
+        private int calitemcount;
+        private int calitemcount_month;
+        private long calbytes;
+        private long lastTimerTick_FileSystemWatcher = -1;
+
+        // Options, read from options.txt by LoadOptions and shown by frmOptions
+        public bool blnShowBirthday = true;
+        public bool blnShowHoliday = true;
+        public bool blnShowJournal = true;
+        public bool blnPrintBackground = true;
+        public bool blnPrintCompletedItems = false;
+        public bool blnPrintMore = true;
+        public int intPrintTodoList = 12;
+        public bool blnPrintShoppingList = true;
+        public Color colorDOWbg = Color.FromArgb(-5789785);
+        public Color colorDOWfg = Color.FromArgb(-460552);
+        public Color colorDAYbg = Color.FromArgb(-1);
+        public Color colorDAYfg = Color.FromArgb(-16738560);
+        public Color colorHOLIDAYfg = Color.FromArgb(-259042);
+        public Color colorBDAYfg = Color.FromArgb(-16678658);
+        public Color colorCOMPLETEDfg = Color.FromArgb(-2631721);
+        public Color colorSELECTEDDAYbg = Color.FromArgb(-2360102);
+        public Color colorFILLbg = Color.FromArgb(-1118482);
+        public Color colorDAYMARKERbg = Color.FromArgb(-16777203);
+        public Color colorDAYMARKERfg = Color.FromArgb(-394759);
+        public string BackgroundImagePath = string.Empty;
+        public string BackgroundImageFileName = string.Empty;
+        public string BackgroundImageDisplayMode = "zoom";
+        public string notepadexe = "notepad.exe";
+
+        // Editing: dates for EditDay to redraw, the rewrite guard, the item menu and dragging
+        public System.Collections.Generic.List<DateTime> RedrawDates = new System.Collections.Generic.List<DateTime>();
+        private bool boolSavingSingleItem;
+        private Label lblHilightedItem;
+        private Color colorSaveForeground;
+        private Color colorSaveBackground;
+        private bool DragPossible;
+        private int MouseDownCount;
+        private long LastMouseDownTick;
+        private Label LabelBeingDragged;
+
+        // Files around the calendar: journal names, document paths and recent document names
+        private System.Collections.Generic.List<string> JournalFiles = new System.Collections.Generic.List<string>();
+        private System.Collections.Generic.List<string> DocumentFiles = new System.Collections.Generic.List<string>();
+        private System.Collections.Generic.List<string> Mru = new System.Collections.Generic.List<string>();
+
+        // Background images and printing
+        private System.Collections.Generic.List<string> ImageFiles = new System.Collections.Generic.List<string>();
+        private System.Drawing.Printing.PrintDocument objPrintDoc = new System.Drawing.Printing.PrintDocument();
+        public string LicenseNumber = string.Empty;
+        // No valid licence number is known, so no entry can equal this one.
+        private readonly string ValidLicenseNumber = null;
+
+        #endregion
+
+        public frmCal()
+        {
+            InitializeComponent();
+
+            objFrmFind = new frmFind();
+            fntDayText = new Font("Arial", 9.75F, FontStyle.Regular);
+            fntDayTextUrl = new Font("Arial", 9.75F, FontStyle.Underline);
+            fntDayTextCompleted = new Font("Arial", 9.75F, FontStyle.Strikeout);
+        }
+
+        private void frmCal_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                LoadOptions();
+                clsCommon.CreateRequiredPathsAndFiles(Global.DataPath_Options, Global.DataPath_Data);
+                fileSystemWatcher1.Path = Global.DataPath_Data;
+                InitializeJournalFiles();
+                InitializeDocumentFiles();
+                InitializeImageFiles();
+                objGraphics = this.CreateGraphics();
+                DrawCal(DateTime.Now);
+            }
+            catch (Exception excep)
+            {
+                string aMessage = excep.Message.ToString();
+            }
+        }
+
         #region clsDayItemFunctions
 
         private void RedrawDay(int aiMonth, int aiDay, int aiYear)
@@ -686,6 +818,89 @@ namespace cal
             }
         }
 
+
+        private void InitializeImageFiles()
+        {
+        }
+
+        private void CalculateBackgroundImage()
+        {
+        }
+
+        private void DrawBackground()
+        {
+        }
+
+        #region Control heaps
+
+        // The heap of each surface holds every control and tooltip handed out for it, so that
+        // they are released together before the surface is rebuilt. The heaps hand out to the
+        // surface last cleared, which is the one DrawCal builds and RedrawDay then redraws.
+        private System.Collections.Generic.List<IDisposable> ControlHeap1 = new System.Collections.Generic.List<IDisposable>();
+        private System.Collections.Generic.List<IDisposable> ControlHeap2 = new System.Collections.Generic.List<IDisposable>();
+        private System.Collections.Generic.List<IDisposable> ControlHeap;
+
+        private T AddToHeap<T>(T obj) where T : IDisposable
+        {
+            if (ControlHeap == null) ControlHeap = ControlHeap1;
+            ControlHeap.Add(obj);
+            return obj;
+        }
+
+        private Label GetLabelFromHeap()
+        {
+            return AddToHeap(new Label());
+        }
+
+        private DoubleBufferPanel GetPanelFromHeap()
+        {
+            return AddToHeap(new DoubleBufferPanel());
+        }
+
+        private PictureBox GetPictureBoxFromHeap()
+        {
+            return AddToHeap(new PictureBox());
+        }
+
+        private ToolTip GetToolTipFromHeap()
+        {
+            return AddToHeap(new ToolTip());
+        }
+
+        private void ClearControlHeaps1()
+        {
+            ClearControlHeap(ControlHeap1);
+        }
+
+        private void ClearControlHeaps2()
+        {
+            ClearControlHeap(ControlHeap2);
+        }
+
+        private void ClearControlHeap(System.Collections.Generic.List<IDisposable> heap)
+        {
+            foreach (IDisposable obj in heap)
+                obj.Dispose();
+            heap.Clear();
+            ControlHeap = heap;
+        }
+
+        #endregion
+
+        private void pBackground_Resize(object sender, EventArgs e)
+        {
+            try
+            {
+                // Before the first drawing y is 0 and no date can be made, and a minimized
+                // window has no room for cells.
+                if (y == 0 || this.WindowState == FormWindowState.Minimized) return;
+                DrawCal(new DateTime(y, m, d));
+            }
+            catch (Exception excep)
+            {
+                string aMessage = excep.Message.ToString();
+            }
+        }
 
         #endregion clsDrawingFunctions
 

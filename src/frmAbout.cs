@@ -1,0 +1,6 @@
+namespace cal
+{
+	public class frmAbout : System.Windows.Forms.Form
+	{
+	}
+}

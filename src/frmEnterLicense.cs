@@ -1,0 +1,7 @@
+namespace cal
+{
+	public class frmEnterLicense : System.Windows.Forms.Form
+	{
+		public frmCal objFrmCal;
+	}
+}

@@ -1,0 +1,6 @@
+namespace cal
+{
+	public class frmReadme : System.Windows.Forms.Form
+	{
+	}
+}
