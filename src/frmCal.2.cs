@@ -294,6 +294,7 @@ namespace cal
                 // Label held in LabelBeingDragged.Text
                 SaveSingleItem(y1,m1,d1, LabelBeingDragged.Text,"move",y2,m2,d2);
 
+                ReadData(false);
                 ResetHolidayDisplayFlags();
                 // Both the source and the target day are redrawn after the move is saved.
                 RedrawDay(m1,d1,y1);

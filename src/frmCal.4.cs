@@ -1135,28 +1135,88 @@ namespace cal
             { }
         }
 
+        /// <summary>
+        /// Saves the action on an item of the day panel (see SaveSingleItem), then reads the
+        /// month again and redraws the day.
+        /// </summary>
+        private void SaveItemOfDay(DoubleBufferPanel objPanel, string strText, string strAction)
+        {
+            Int32 intYear = Convert.ToInt16(objPanel.Name.Substring(1, 4));
+            Int32 intMonth = Convert.ToInt16(objPanel.Name.Substring(5, 2));
+            Int32 intDay = Convert.ToInt16(objPanel.Name.Substring(7, 2));
+            this.SaveSingleItem(intYear, intMonth, intDay, strText, strAction, -1, -1, -1);
+            this.ResetHolidayDisplayFlags();
+            this.ReadData(false);
+            this.RedrawDay(intMonth, intDay, intYear);
+        }
+
         private void mnuItemCut_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                Label objItem = (Label)mnuItem.SourceControl;
+                this.mnuItemCopy_Click(sender, e);
+                this.SaveItemOfDay((DoubleBufferPanel)objItem.Parent, objItem.Text, "delete");
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuItemCopy_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                // Kept as the label shows it; SaveSingleItem undoes the doubled "&".
+                this.strCopiedItem = ((Label)mnuItem.SourceControl).Text;
+                this.mnuItemPaste.Enabled = true;
+                this.mnuPanelPaste.Enabled = true;
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuItemPaste_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                this.SaveItemOfDay((DoubleBufferPanel)mnuItem.SourceControl.Parent, this.strCopiedItem, "paste");
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuPanelPaste_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                this.SaveItemOfDay((DoubleBufferPanel)mnuPanel.SourceControl, this.strCopiedItem, "paste");
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuLinkedData_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                // The lines are joined with CRLF, as pic_Click copies them.
+                string[] strA = GetLinkedData(((Label)mnuItem.SourceControl).Text.Replace("&&", "&"));
+                if (strA != null)
+                    Clipboard.SetText(String.Join("\r\n", strA));
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuItemHilight_Click(object sender, System.EventArgs e)
         {
+            try
+            {
+                Label objItem = (Label)mnuItem.SourceControl;
+                this.SaveItemOfDay((DoubleBufferPanel)objItem.Parent, objItem.Text, "hilight");
+            }
+            catch (Exception)
+            { }
         }
 
         private void mnuItemComplete_Click(object sender, System.EventArgs e)

@@ -682,6 +682,15 @@ namespace cal
 							}
 						}
 						
+						// A line that is not a dated item, such as a // note, is written back as it
+						// was.
+						if (clsCommon.GetLineDate(strBuff) == DateTime.MinValue || strItem == string.Empty)
+						{
+							sw.WriteLine(strBuff);
+							strBuff = sr.ReadLine();
+							continue;
+						}
+						
 						// One-digit years become 200x. For two digits, 50 and above become 19xx
 						// and below become 20xx: "49" becomes 2049, "50" becomes 1950.
 						if (strYear.Length == 1)
@@ -750,6 +759,91 @@ namespace cal
 		// ================================================================
 		private void SaveSingleItem(int y1, int m1, int d1, string text, string action, int y2, int m2, int d2)
 		{
+			// Rewrites cal.txt into cal.new as MoveUncompletedItems does. The first line dated
+			// y1/m1/d1 whose text equals text is moved to y2/m2/d2, deleted, completed with '*' or
+			// hilighted with '!' (taken off again when it ends in '!'); "paste" adds text as a new
+			// line dated y1/m1/d1. Every other line is written back as it was.
+			try
+			{
+				if (this.boolSavingSingleItem == true)
+				{
+					return;
+				}
+				
+				this.boolSavingSingleItem = true;
+				
+				try
+				{
+					// The text comes from a label, where "&" is doubled.
+					text = text.Replace("&&", "&");
+					DateTime dtItem = new DateTime(y1, m1, d1);
+					bool Done = (action == "paste");
+					string Filename = Global.DataPath_Data + "\\cal.txt";
+					string FilepathBackup = Global.DataPath_Data + "\\cal.bak";
+					string Filepath = Global.DataPath_Data + "\\cal.new";
+					FileInfo f = new FileInfo(Filename);
+					TextReader sr = f.OpenText();
+					TextWriter sw = new StreamWriter(Filepath);
+					
+					string strBuff = sr.ReadLine();
+					while (strBuff != null)
+					{
+						// "M/D/Y minder text": the text follows the second space.
+						string[] strFields = strBuff.Trim().Split(new char[] { ' ' }, 3);
+						if (Done == false && strFields.Length == 3 && strFields[2] == text && clsCommon.GetLineDate(strBuff) == dtItem)
+						{
+							Done = true;
+							switch (action)
+							{
+								case "move":
+									strBuff = m2.ToString("00") + "/" + d2.ToString("00") + "/" + y2.ToString("0000") + " " + strFields[1] + " " + text;
+									break;
+								case "delete":
+									strBuff = null;
+									break;
+								case "complete":
+									strBuff = strBuff.TrimEnd() + "*";
+									break;
+								case "hilight":
+									strBuff = strBuff.TrimEnd();
+									strBuff = text.EndsWith("!") ? strBuff.Substring(0, strBuff.Length - 1) : strBuff + "!";
+									break;
+							}
+						}
+						
+						if (strBuff != null)
+						{
+							sw.WriteLine(strBuff);
+						}
+						strBuff = sr.ReadLine();
+					}
+					
+					if (action == "paste")
+					{
+						sw.WriteLine(m1.ToString("00") + "/" + d1.ToString("00") + "/" + y1.ToString("0000") + " N " + text);
+					}
+					
+					sr.Close();
+					sw.Close();
+					
+					if (File.Exists(FilepathBackup))
+					{
+						File.Delete(FilepathBackup);
+					}
+
+					File.Move(Filename, FilepathBackup);
+					File.Move(Filepath, Filename);
+				}
+				catch (Exception)
+				{
+				}
+				
+				this.boolSavingSingleItem = false;
+			}
+			catch (Exception e)
+			{
+				string s = e.Message.ToString();
+			}
 		}
 		
 		
@@ -758,6 +852,23 @@ namespace cal
 		// ================================================================
 		private void mnuItem_Opening(object sender, CancelEventArgs e)
 		{
+			try
+			{
+				// Highlights the item the menu opened on; mnuItem_Closing restores its colours.
+				// Copy to Clipboard is offered only when the item has linked data.
+				mnuLinkedData.Enabled = false;
+				Label lbl = (Label)mnuItem.SourceControl;
+				lblHilightedItem = lbl;
+				colorSaveForeground = lbl.ForeColor;
+				colorSaveBackground = lbl.BackColor;
+				lbl.ForeColor = SystemColors.HighlightText;
+				lbl.BackColor = SystemColors.Highlight;
+				mnuLinkedData.Enabled = (GetLinkedData(lbl.Text.Replace("&&", "&")) != null);
+			}
+			catch (Exception ex)
+			{
+				string s = ex.Message.ToString();
+			}
 		}
 		
 		

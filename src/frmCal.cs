@@ -96,6 +96,7 @@ namespace cal
         private int MouseDownCount;
         private long LastMouseDownTick;
         private Label LabelBeingDragged;
+        private string strCopiedItem;
 
         // Files around the calendar: journal names, document paths and recent document names
         private System.Collections.Generic.List<string> JournalFiles = new System.Collections.Generic.List<string>();

@@ -141,8 +141,13 @@ namespace cal.Tests
 				{
 					if (f.Visible && f.Modal && !seen.Contains(f))
 					{
-						seen.Add(f);
-						answer(f);
+						// A dialog shown again after it closed is answered again.
+						Form dialog = f;
+						EventHandler closed = null;
+						closed = delegate { if (!dialog.Visible) { seen.Remove(dialog); dialog.VisibleChanged -= closed; } };
+						dialog.VisibleChanged += closed;
+						seen.Add(dialog);
+						answer(dialog);
 					}
 				}
 			};
