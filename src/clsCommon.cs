@@ -36,6 +36,21 @@ namespace cal
 		}
 
 		/// <summary>
+		/// Opens a document, a folder or a web address with the program the system gives it.
+		/// Mono's own shell execute does not reach xdg-open, so where paths use '/' xdg-open is
+		/// started directly. An address starting with www. is taken as http.
+		/// </summary>
+		public static void OpenWithShell(string target)
+		{
+			string strTarget = target.Replace('\\', Path.DirectorySeparatorChar);
+			if (strTarget.ToLower().StartsWith("www.")) strTarget = "http://" + strTarget;
+			if (Path.DirectorySeparatorChar == '/')
+				System.Diagnostics.Process.Start("xdg-open", "\"" + strTarget + "\"");
+			else
+				System.Diagnostics.Process.Start(strTarget);
+		}
+
+		/// <summary>
 		/// Returns the date that starts a cal.txt line ("M/D/Y ..."), or DateTime.MinValue. A one
 		/// digit year is 200x; a two digit year 50 and above is 19xx, below 50 20xx.
 		/// </summary>

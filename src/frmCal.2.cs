@@ -59,6 +59,11 @@ namespace cal
                         l.Click += new System.EventHandler(this.lbl_Click_Anniversary);
                         l.Cursor = System.Windows.Forms.Cursors.Hand;
                     }
+                    else if (IsHoliday == true)
+                    {
+                        l.Click += new System.EventHandler(this.lbl_Click_Holiday);
+                        l.Cursor = System.Windows.Forms.Cursors.Hand;
+                    }
                     else
                     {
                         l.Click += new System.EventHandler(this.lbl_Click);
@@ -494,7 +499,7 @@ namespace cal
                     url = url + l.Text.Substring(i, 1);
                 }
 
-                Process.Start(url);
+                clsCommon.OpenWithShell(url);
             }
             catch (Exception ex)
             {
@@ -679,29 +684,67 @@ namespace cal
             catch { }
         }
 
+        /// <summary>
+        /// Lists the journals, the yyyy-MM-dd.txt files of the data folder's journal folder.
+        /// </summary>
         private void InitializeJournalFiles()
         {
+            try
+            {
+                JournalFiles = new System.Collections.Generic.List<string>();
+                foreach (string strFile in Directory.GetFiles(Global.DataPath_Data + "\\journal", "????-??-??.txt"))
+                    JournalFiles.Add(GetFileName(strFile));
+            }
+            catch (Exception ex)
+            {
+                string pp = ex.Message.ToString();
+            }
         }
 
         private bool JournalFileExists(string strName)
         {
-            return false;
+            return JournalFiles.Contains(strName);
         }
 
         private void AddJournalFile(string strName)
         {
+            if (!JournalFileExists(strName)) JournalFiles.Add(strName);
+            RedrawJournalDay(strName);
         }
 
         private void RemoveFromJournalFiles(string strName)
         {
+            JournalFiles.Remove(strName);
+            RedrawJournalDay(strName);
+        }
+
+        /// <summary>
+        /// Redraws the day of a journal (yyyy-MM-dd.txt), so that its icon and tooltip follow the
+        /// journal list.
+        /// </summary>
+        private void RedrawJournalDay(string strName)
+        {
+            ResetHolidayDisplayFlags();
+            RedrawDay(Int32.Parse(strName.Substring(5, 2)), Int32.Parse(strName.Substring(8, 2)), Int32.Parse(strName.Substring(0, 4)));
         }
 
         private void mnuJournal_Opening(object sender, CancelEventArgs e)
         {
+            try
+            {
+                PictureBox p = (PictureBox)mnuJournal.SourceControl;
+                mnuDeleteJournal.Enabled = JournalFileExists(p.Tag.ToString());
+            }
+            catch (Exception ex)
+            {
+                string pp = ex.Message.ToString();
+            }
         }
 
         private void mnuOpenJournal_Click(object sender, EventArgs e)
         {
+            // Does what a left click on the journal icon does.
+            picJournal_Click(mnuJournal.SourceControl, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         private void lblName_DoubleClick(object sender, EventArgs e)
@@ -1080,25 +1123,61 @@ namespace cal
                   if (sender.ToString() == "Open Documents Folder...")
                   {
                       string _file = Global.DataPath_Data + "\\" + "documents\\";
-                      System.Diagnostics.Process.Start(_file);
+                      clsCommon.OpenWithShell(_file);
 
                   }
                   else if (sender.ToString() != "(select file)")
                   {
                       string _file = Global.DataPath_Data + "\\" + "documents\\" + sender.ToString();
                       // The file opens with whatever program the shell associates with it.
-                      System.Diagnostics.Process.Start(_file);
+                      clsCommon.OpenWithShell(_file);
                   }
             }
             catch (Exception) { }
         }
 
+        /// <summary>
+        /// Lists the files of the data folder's documents folder, by name.
+        /// </summary>
         private void InitializeDocumentFiles()
         {
+            try
+            {
+                DocumentFiles = new System.Collections.Generic.List<string>();
+                foreach (string strFile in Directory.GetFiles(Global.DataPath_Data + "\\documents"))
+                    DocumentFiles.Add(Global.DataPath_Data + "\\documents\\" + GetFileName(strFile));
+                DocumentFiles.Sort();
+            }
+            catch (Exception ex)
+            {
+                string pp = ex.Message.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Opens a file of the documents folder and records it as the most recent document.
+        /// </summary>
+        private void OpenDocument(string strName)
+        {
+            clsCommon.OpenWithShell(Global.DataPath_Data + "\\documents\\" + strName);
+            SaveMru(strName);
         }
 
         private void cboDocuments_SelectedIndexChanged(object sender, EventArgs e)
         {
+            try
+            {
+                // Index 0 is "(select file)" and 1 "(open documents folder)"; the files follow.
+                if (cboDocuments.SelectedIndex == 1)
+                    clsCommon.OpenWithShell(Global.DataPath_Data + "\\documents\\");
+                else if (cboDocuments.SelectedIndex > 1)
+                    OpenDocument(cboDocuments.SelectedItem.ToString());
+                if (cboDocuments.SelectedIndex > 0) cboDocuments.SelectedIndex = 0;
+            }
+            catch (Exception ex)
+            {
+                string pp = ex.Message.ToString();
+            }
         }
     }
 }

@@ -1054,7 +1054,8 @@ namespace cal
 		// ================================================================
 		private string GetFileName(string path)
 		{
-			return path;
+			// Paths may mix backslashes and '/', as Directory.GetFiles returns them under Mono.
+			return path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 		}
 
 
@@ -1063,6 +1064,55 @@ namespace cal
 		// ================================================================
 		private void DrawMruToolTipButtons()
 		{
+			try
+			{
+				// The buttons drawn before are replaced by one button per recent document, in the
+				// order of the list, after cboDocuments.
+				for (int i = pTop.Controls.Count - 1; i >= 0; i--)
+				{
+					if (pTop.Controls[i].Name.StartsWith("btnMru_"))
+						pTop.Controls[i].Dispose();
+				}
+				tipMru.RemoveAll();
+				tipMru.ShowAlways = true;
+				
+				int left = cboDocuments.Right + 6;
+				foreach (string s in this.Mru)
+				{
+					Button btn = new Button();
+					btn.Name = "btnMru_" + s;
+					// A button shows a single "&" as a mnemonic, so it is doubled.
+					btn.Text = s.Replace("&", "&&");
+					btn.AutoSize = true;
+					btn.FlatStyle = FlatStyle.Popup;
+					btn.TabStop = false;
+					btn.Location = new Point(left, cboDocuments.Top);
+					btn.ContextMenuStrip = mnuMRU;
+					btn.Click += new EventHandler(btnMru_Click);
+					pTop.Controls.Add(btn);
+					tipMru.SetToolTip(btn, "Open " + Global.DataPath_Data + "\\documents\\" + s);
+					left = btn.Right + 4;
+				}
+			}
+			catch (Exception ex)
+			{
+				string s1 = ex.Message.ToString();
+			}
+		}
+
+
+		// ================================================================
+		// btnMru_Click
+		// ================================================================
+		private void btnMru_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				OpenDocument(((Button)sender).Text.Replace("&&", "&"));
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 
@@ -1071,6 +1121,13 @@ namespace cal
 		// ================================================================
 		private void mnuRemoveMRU_Click(object sender, EventArgs e)
 		{
+			try
+			{
+				ClearMruItem(mnuMRU.SourceControl.Text);
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 		// ================================================================

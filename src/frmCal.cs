@@ -102,6 +102,7 @@ namespace cal
         private System.Collections.Generic.List<string> JournalFiles = new System.Collections.Generic.List<string>();
         private System.Collections.Generic.List<string> DocumentFiles = new System.Collections.Generic.List<string>();
         private System.Collections.Generic.List<string> Mru = new System.Collections.Generic.List<string>();
+        private ToolTip tipMru = new ToolTip();
 
         // Background images and printing
         private System.Collections.Generic.List<string> ImageFiles = new System.Collections.Generic.List<string>();
@@ -865,7 +866,11 @@ namespace cal
 
         private ToolTip GetToolTipFromHeap()
         {
-            return AddToHeap(new ToolTip());
+            // Shown whether or not the window is the active one, which under X without a
+            // window manager it never is.
+            ToolTip tip = AddToHeap(new ToolTip());
+            tip.ShowAlways = true;
+            return tip;
         }
 
         private void ClearControlHeaps1()

@@ -558,7 +558,7 @@ namespace cal
 				}
 				else
 				{
-					Process.Start(notepadexe,SelectedPathWithFilename);
+					clsCommon.OpenFileInWindow(notepadexe, SelectedPathWithFilename, SelectedFilename + " - Notepad");
 				}
 			}
 			catch (Exception)
@@ -607,7 +607,7 @@ namespace cal
 					}
 					else
 					{
-						Process.Start(notepadexe, SelectedPathWithFilename);
+						clsCommon.OpenFileInWindow(notepadexe, SelectedPathWithFilename, SelectedFilename + " - Notepad");
 					}
 				}
 				catch 

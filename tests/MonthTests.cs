@@ -271,6 +271,8 @@ namespace cal.Tests
 		{
 			WriteData("cal.txt", "// find me not", "7/4/2024 N Fireworks at the lake", "7/5/2024 N Clean up");
 			WriteData("todo.txt", "Buy lake permit");
+			string editor = Recorder("editor");
+			WriteData("options.txt", "Notepad.exe = " + editor);
 			frmCal cal = Start(2024, 3, 1);
 			List<string> messages = new List<string>();
 			int rows = 0;
@@ -287,6 +289,9 @@ namespace cal.Tests
 				rows = grid.Rows.Count;
 				Assert.Equal("cal.txt", grid.Rows[0].Cells[0].Value);
 				Assert.Equal("todo.txt", grid.Rows[1].Cells[0].Value);
+				grid.Rows[1].Selected = true;
+				Call(dialog, "gridFound_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 1));
+				grid.ClearSelection();
 				grid.Rows[0].Selected = true;
 				Call(dialog, "gridFound_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
 			});
@@ -295,6 +300,7 @@ namespace cal.Tests
 			Assert.Equal(2, rows);
 			Assert.StartsWith("Dormelix Calendar - July 2024", cal.Text);
 			Assert.Equal(4, Get<int>(cal, "d"));
+			Assert.Equal(new[] { Path.Combine(DataPath, "todo.txt") }, Started(editor, 1));
 		}
 	}
 }

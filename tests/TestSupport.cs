@@ -175,6 +175,33 @@ namespace cal.Tests
 			}
 		}
 
+		/// <summary>
+		/// Writes a program that records each start, one line of its arguments, into its log
+		/// file (returned by Started). It stands for the editor or for xdg-open.
+		/// </summary>
+		protected string Recorder(string name)
+		{
+			string dir = Path.Combine(DataPath, "bin");
+			Directory.CreateDirectory(dir);
+			string path = Path.Combine(dir, name);
+			File.WriteAllText(path, "#!/bin/sh\necho \"$*\" >> \"" + path + ".log\"\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+			return path;
+		}
+
+		/// <summary>
+		/// The arguments of each start of the recorder, waiting for count of them; sorted, since
+		/// the programs started run side by side.
+		/// </summary>
+		protected string[] Started(string recorder, int count)
+		{
+			string log = recorder + ".log";
+			Pump(() => File.Exists(log) && File.ReadAllLines(log).Length >= count);
+			string[] lines = File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+			Array.Sort(lines, StringComparer.Ordinal);
+			return lines;
+		}
+
 		protected static void Pump(Func<bool> done)
 		{
 			DateTime until = DateTime.Now.AddSeconds(10);
