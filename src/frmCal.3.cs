@@ -1332,6 +1332,7 @@ namespace cal
                 PrintPreviewDialog ppd = new PrintPreviewDialog();
                 ppd.Document = objPrintDoc;
                 ppd.WindowState = FormWindowState.Maximized;
+                EnablePreviewPrinting(ppd);
                 // Blocks until the preview is closed; printing is started from the preview window.
                 ppd.ShowDialog();
 

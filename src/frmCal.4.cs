@@ -741,8 +741,59 @@ namespace cal
             this.PrintDaySheet();
         }
 
+        /// <summary>
+        /// Previews the displayed month, as PrintDaySheet previews the day sheet; printing is
+        /// started from the preview window.
+        /// </summary>
         private void PrintCalendar()
         {
+            try
+            {
+                if (intMain == 1) pMain1.Focus();
+                else pMain2.Focus();
+
+                PrintDocument objPrintCalendar = new PrintDocument();
+                objPrintCalendar.PrintPage += new PrintPageEventHandler(objPrintCalendar_PrintPageCalendar);
+                objPrintCalendar.DefaultPageSettings.Landscape = true;
+                objPrintCalendar.DefaultPageSettings.Margins.Left = 25;
+                objPrintCalendar.DefaultPageSettings.Margins.Top = 25;
+                objPrintCalendar.DefaultPageSettings.Margins.Right = 25;
+                objPrintCalendar.DefaultPageSettings.Margins.Bottom = 25;
+
+                printPreviewDialog1.Document = objPrintCalendar;
+                printPreviewDialog1.WindowState = FormWindowState.Maximized;
+                this.EnablePreviewPrinting(printPreviewDialog1);
+                printPreviewDialog1.ShowDialog();
+                objPrintCalendar.Dispose();
+            }
+            catch (Exception ex)
+            {
+                String strException = ex.Message.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Mono's preview dialog, whose toolbar is a ToolBar, leaves its Print button (tag 0)
+        /// without action; there the button prints the previewed document. The preview dialog
+        /// of .NET has no ToolBar and prints by itself.
+        /// </summary>
+        private void EnablePreviewPrinting(PrintPreviewDialog ppd)
+        {
+            foreach (Control c in ppd.Controls)
+            {
+                if (c is ToolBar && c.Tag == null)
+                {
+                    c.Tag = "print";
+                    ((ToolBar)c).ButtonClick += delegate(object sender, ToolBarButtonClickEventArgs e)
+                    {
+                        if (e.Button.Tag is int && (int)e.Button.Tag == 0)
+                        {
+                            ppd.Document.PrintController = new StandardPrintController();
+                            ppd.Document.Print();
+                        }
+                    };
+                }
+            }
         }
 
         private void mnuPrintCalendar_Click(object sender, EventArgs e)

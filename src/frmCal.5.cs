@@ -25,6 +25,9 @@ namespace cal
 			// a single page.
 			try
 			{
+				// The month on screen has flagged its holidays as shown.
+				this.ResetHolidayDisplayFlags();
+
 				Font pNormalFont = new Font("Arial", 8);
 				Font pBoldFont = new Font("Arial", 8, FontStyle.Bold);
 				Font pStrikeoutFont = new Font("Arial", 8, FontStyle.Strikeout);

@@ -106,6 +106,7 @@ namespace cal
 
         // Background images and printing
         private System.Collections.Generic.List<string> ImageFiles = new System.Collections.Generic.List<string>();
+        private string BackgroundImageCurrent = string.Empty;
         private System.Drawing.Printing.PrintDocument objPrintDoc = new System.Drawing.Printing.PrintDocument();
         public string LicenseNumber = string.Empty;
         // No valid licence number is known, so no entry can equal this one.
@@ -821,16 +822,120 @@ namespace cal
         }
 
 
+        /// <summary>
+        /// Lists the image files of the background image folder.
+        /// </summary>
         private void InitializeImageFiles()
         {
+            try
+            {
+                ImageFiles = new System.Collections.Generic.List<string>();
+                if (BackgroundImagePath.Trim() == string.Empty) return;
+                foreach (string strFile in System.IO.Directory.GetFiles(BackgroundImagePath.Trim()))
+                {
+                    string strExtension = System.IO.Path.GetExtension(strFile).ToLower();
+                    if (strExtension == ".jpg" || strExtension == ".jpeg" || strExtension == ".png" || strExtension == ".bmp" || strExtension == ".gif")
+                        ImageFiles.Add(strFile);
+                }
+                ImageFiles.Sort();
+            }
+            catch (Exception excep)
+            {
+                string aMessage = excep.Message.ToString();
+            }
         }
 
+        /// <summary>
+        /// Chooses the displayed month's background: the specific file when one is set, else the
+        /// first image whose name matches, in this order, *yyyymm*, *mmyyyy*, *January*yyyy*,
+        /// *Jan*yyyy*, *January*, *Jan*, *mm* (as frmOptions tells the user), else one of the
+        /// list for the month. A new choice has to be drawn.
+        /// </summary>
         private void CalculateBackgroundImage()
         {
+            try
+            {
+                string strImage = BackgroundImageFileName.Trim();
+                if (strImage == string.Empty) strImage = FindMonthImage();
+
+                if (strImage != BackgroundImageCurrent)
+                {
+                    BackgroundImageCurrent = strImage;
+                    blnNeedRedrawBackground = true;
+                }
+            }
+            catch (Exception excep)
+            {
+                string aMessage = excep.Message.ToString();
+            }
         }
 
+        private string FindMonthImage()
+        {
+            string mm = m.ToString("00");
+            string yyyy = y.ToString("0000");
+            string strMonth = System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.GetMonthName(m).ToLower();
+            string strMon = System.Globalization.CultureInfo.InvariantCulture.DateTimeFormat.GetAbbreviatedMonthName(m).ToLower();
+            string[][] strPatterns = { new string[] { yyyy + mm }, new string[] { mm + yyyy }, new string[] { strMonth, yyyy },
+                new string[] { strMon, yyyy }, new string[] { strMonth }, new string[] { strMon }, new string[] { mm } };
+            foreach (string[] strParts in strPatterns)
+            {
+                foreach (string strFile in ImageFiles)
+                {
+                    if (NameHasParts(GetFileName(strFile).ToLower(), strParts)) return strFile;
+                }
+            }
+            if (ImageFiles.Count > 0) return ImageFiles[(m - 1) % ImageFiles.Count];
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// True when the parts stand in the name in this order, as a name pattern "*a*b*" asks.
+        /// </summary>
+        private static bool NameHasParts(string strName, string[] strParts)
+        {
+            int intAt = 0;
+            foreach (string strPart in strParts)
+            {
+                intAt = strName.IndexOf(strPart, intAt);
+                if (intAt == -1) return false;
+                intAt += strPart.Length;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the chosen background in the display mode (none, tile, stretch or zoom) as
+        /// pBackground's image, which the printed calendar uses, and behind the day cells of both
+        /// surfaces.
+        /// </summary>
         private void DrawBackground()
         {
+            try
+            {
+                Image objOld = pBackground.BackgroundImage;
+                Image objImage = null;
+                // Image.FromFile takes no backslash paths under Mono.
+                string strFile = BackgroundImageCurrent.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+                if (BackgroundImageDisplayMode != "none" && strFile != string.Empty && System.IO.File.Exists(strFile))
+                    objImage = Image.FromFile(strFile);
+
+                ImageLayout objLayout = ImageLayout.Zoom;
+                if (BackgroundImageDisplayMode == "tile") objLayout = ImageLayout.Tile;
+                if (BackgroundImageDisplayMode == "stretch") objLayout = ImageLayout.Stretch;
+
+                foreach (Panel p in new Panel[] { pBackground, pMain1, pMain2 })
+                {
+                    p.BackgroundImage = objImage;
+                    p.BackgroundImageLayout = objLayout;
+                }
+                if (objOld != null) objOld.Dispose();
+                blnNeedRedrawBackground = false;
+            }
+            catch (Exception excep)
+            {
+                string aMessage = excep.Message.ToString();
+            }
         }
 
         #region Control heaps
