@@ -910,8 +910,38 @@ namespace cal
             this.Goto_NextYear();
         }
 
+        /// <summary>
+        /// Asks for a month and year as M/YYYY and shows that month, the day kept where the month
+        /// allows, as Goto_NextMonth does. Input that is no month of minYear to maxYear is refused
+        /// with a message; Cancel does nothing.
+        /// </summary>
         private void mnuGotoMonthYear_Click_1(object sender, EventArgs e)
         {
+            try
+            {
+                string strInput = Microsoft.VisualBasic.Interaction.InputBox("Month and year (M/YYYY):", "Goto Month/Year",
+                    this.m.ToString() + "/" + this.y.ToString(), -1, -1).Trim();
+                if (strInput == string.Empty)
+                    return;
+
+                string[] strParts = strInput.Split('/');
+                int intMonth = 0;
+                int intYear = 0;
+                if (strParts.Length != 2 || !Int32.TryParse(strParts[0], out intMonth) || !Int32.TryParse(strParts[1], out intYear) ||
+                    intMonth < 1 || intMonth > 12 || intYear < this.minYear || intYear > this.maxYear)
+                {
+                    MessageBox.Show("'" + strInput + "' is no month. Enter it as M/YYYY, with a year from " + this.minYear.ToString() + " to " + this.maxYear.ToString() + ".", "Goto Month/Year");
+                    return;
+                }
+
+                if (DateTime.DaysInMonth(intYear, intMonth) < this.d) this.d = DateTime.DaysInMonth(intYear, intMonth);
+                this.DrawCal(new DateTime(intYear, intMonth, this.d));
+            }
+            catch (Exception objE)
+            {
+                string str;
+                str = objE.Message.ToString();
+            }
         }
 
         #endregion

@@ -515,7 +515,7 @@ namespace cal
 
 				// Form title --------------------------------------------
 				System.DateTime d = new System.DateTime(this.y, this.m, this.d);
-				this.Text = d.ToString("MMMM") + " " + this.y.ToString();
+				this.Text = "Dormelix Calendar - " + d.ToString("MMMM") + " " + this.y.ToString();
 				// After the dialog the title is rebuilt. A matching licence hides the licence menu
 				// entries; otherwise "(Unlicensed)" is appended.
 				if (LicenseNumber == ValidLicenseNumber)
