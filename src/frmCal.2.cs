@@ -1046,9 +1046,10 @@ namespace cal
                 foreach (String s in DocumentFiles)
                 {
                     ToolStripMenuItem mi = new ToolStripMenuItem();
-                    // Only the name after the last backslash is shown. mi_Click rebuilds the path
-                    // from the documents folder.
-                    mi.Text = s.Substring(s.LastIndexOf("\\") + 1);
+                    // Only the name after the last backslash is shown, its "&" doubled so that
+                    // it is not taken as a mnemonic. mi_Click rebuilds the path from the
+                    // documents folder.
+                    mi.Text = s.Substring(s.LastIndexOf("\\") + 1).Replace("&", "&&");
                     mi.Click += new EventHandler(mi_Click);
                     mnuDocuments.DropDownItems.Add(mi);
                     i += 1;
@@ -1128,7 +1129,7 @@ namespace cal
                   }
                   else if (sender.ToString() != "(select file)")
                   {
-                      string _file = Global.DataPath_Data + "\\" + "documents\\" + sender.ToString();
+                      string _file = Global.DataPath_Data + "\\" + "documents\\" + sender.ToString().Replace("&&", "&");
                       // The file opens with whatever program the shell associates with it.
                       clsCommon.OpenWithShell(_file);
                   }

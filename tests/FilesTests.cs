@@ -112,10 +112,11 @@ namespace cal.Tests
 			};
 
 			Assert.Equal(new[] { "(select file)", "(open documents folder)", "a.txt", "b & c.txt" }, documents.Items.Cast<object>().Select(o => o.ToString()));
-			Assert.Equal("b & c.txt", Get<ToolStripMenuItem>(cal, "mnuDocuments").DropDownItems[1].Text);
+			Assert.Equal("b && c.txt", Get<ToolStripMenuItem>(cal, "mnuDocuments").DropDownItems[1].Text);
+			Get<ToolStripMenuItem>(cal, "mnuDocuments").DropDownItems[1].PerformClick();
 			documents.SelectedIndex = 3;
 			documents.SelectedIndex = 2;
-			Assert.Equal(new[] { Path.Combine(DataPath, "documents", "a.txt"), Path.Combine(DataPath, "documents", "b & c.txt") }, Started(opener, 2));
+			Assert.Equal(new[] { Path.Combine(DataPath, "documents", "a.txt"), Path.Combine(DataPath, "documents", "b & c.txt"), Path.Combine(DataPath, "documents", "b & c.txt") }, Started(opener, 3));
 			Assert.Equal(new[] { "a.txt", "b && c.txt" }, buttons(cal));
 
 			frmCal again = Start();
