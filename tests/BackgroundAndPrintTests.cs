@@ -124,6 +124,27 @@ namespace cal.Tests
 		}
 
 		[Fact]
+		public void ThePreviewsPrintButtonPrintsToTheDefaultPrinter()
+		{
+			// The default printer is the PDF queue of .ci/run, which writes to ~/PDF.
+			string output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			Func<int> printed = () => Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf").Length : 0;
+			int before = printed();
+			frmCal cal = Start(2024, 3, 1);
+
+			WithDialogs(() => Get<ToolStripMenuItem>(cal, "mnuPrintCalendar").PerformClick(), dialog =>
+			{
+				ToolBar bar = null;
+				foreach (Control c in dialog.Controls) if (c is ToolBar) bar = (ToolBar)c;
+				Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0]));
+				dialog.Close();
+			});
+			Pump(() => printed() > before);
+
+			Assert.Equal(before + 1, printed());
+		}
+
+		[Fact]
 		public void AFullDayPrintsMoreWhenIndicateMoreIsOn()
 		{
 			string[] items = new string[40];
