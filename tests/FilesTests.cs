@@ -74,6 +74,7 @@ namespace cal.Tests
 			Action<string> button = name => Get<Button>(cal, name).PerformClick();
 			Action<Control> click = c => Call(c, "OnClick", EventArgs.Empty);
 
+			Assert.False(Get<Button>(cal, "btnShoppingList").Bounds.IntersectsWith(Get<Button>(cal, "btnTodo").Bounds));
 			menu("mnuAddressBook");
 			menu("mnuAnniversaries");
 			menu("mnuBirthdays");
