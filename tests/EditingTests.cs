@@ -9,16 +9,6 @@ namespace cal.Tests
 	/// <summary>The day's dialog, the item menus and dragging items between days.</summary>
 	public class EditingTests : CalTest
 	{
-		/// <summary>Opens the control's context menu as a right click on it does.</summary>
-		private static void OpenMenu(ContextMenuStrip menu, Control on)
-		{
-			Assert.Same(menu, on.ContextMenuStrip);
-			Point p = on.PointToScreen(new Point(2, 2));
-			Message msg = Message.Create(on.Handle, 0x007B, on.Handle, (IntPtr)((p.Y << 16) | p.X));
-			on.GetType().GetMethod("WndProc", Members).Invoke(on, new object[] { msg });
-			Application.DoEvents();
-		}
-
 		[Fact]
 		public void TheDaysDialogSavesEachLineForItsDate()
 		{

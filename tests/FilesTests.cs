@@ -25,14 +25,6 @@ namespace cal.Tests
 			return null;
 		}
 
-		private static void OpenMenu(ContextMenuStrip menu, Control on)
-		{
-			System.Drawing.Point p = on.PointToScreen(new System.Drawing.Point(2, 2));
-			Message msg = Message.Create(on.Handle, 0x007B, on.Handle, (IntPtr)((p.Y << 16) | p.X));
-			on.GetType().GetMethod("WndProc", Members).Invoke(on, new object[] { msg });
-			Application.DoEvents();
-		}
-
 		[Fact]
 		public void ClickingADaysJournalIconCreatesItFromTheTemplateAndOpensIt()
 		{

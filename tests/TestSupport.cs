@@ -123,6 +123,16 @@ namespace cal.Tests
 			return null;
 		}
 
+		/// <summary>Opens the control's context menu as a right click on it does.</summary>
+		protected static void OpenMenu(ContextMenuStrip menu, Control on)
+		{
+			Assert.Same(menu, on.ContextMenuStrip);
+			System.Drawing.Point p = on.PointToScreen(new System.Drawing.Point(2, 2));
+			Message msg = Message.Create(on.Handle, 0x007B, on.Handle, (IntPtr)((p.Y << 16) | p.X));
+			on.GetType().GetMethod("WndProc", Members).Invoke(on, new object[] { msg });
+			Application.DoEvents();
+		}
+
 		/// <summary>
 		/// Runs the action; each modal window that opens meanwhile (a dialog or a message box) is
 		/// handed to answer, which closes it.
