@@ -75,8 +75,8 @@ namespace cal
 
 		/// <summary>
 		/// Creates the options and data folders with the data folder's journal and documents
-		/// folders, and each data file that is missing, opening with // lines on its format.
-		/// Existing files are left as they are.
+		/// folders, and each data file that is missing: cal.txt empty, the others opening with //
+		/// lines on their format. Existing files are left as they are.
 		/// </summary>
 		public static void CreateRequiredPathsAndFiles(string optionsPath, string dataPath)
 		{
@@ -87,9 +87,7 @@ namespace cal
 				Directory.CreateDirectory(dataPath + "\\journal");
 				Directory.CreateDirectory(dataPath + "\\documents");
 
-				CreateFile(dataPath + "\\cal.txt",
-					"// Calendar items, one a line: M/D/YYYY N text",
-					"// Ending the text with * marks it completed, with ! highlights it.");
+				CreateFile(dataPath + "\\cal.txt");
 				CreateFile(dataPath + "\\addressbook.txt",
 					"// Address book. An entry starts with a line [keyword, keyword, ...] and its",
 					"// data follows up to a blank line. A day item that holds a keyword as a word",

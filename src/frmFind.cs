@@ -550,11 +550,11 @@ namespace cal
 				SelectedPathWithFilename = gridFound.SelectedRows[0].Cells[3].Value.ToString();
 				SelectedFilename = gridFound.SelectedRows[0].Cells[0].Value.ToString();
 
-				// A calendar hit hides the form and hands its date back to the caller. Any other
+				// A calendar hit ends the dialog (OK) and hands its date back to the caller. Any other
 				// hit opens its file in Notepad and leaves this window open.
 				if (SelectedFilename.ToLower() == "cal.txt")
 				{
-					this.Hide();
+					this.DialogResult = DialogResult.OK;
 				}
 				else
 				{
@@ -603,7 +603,7 @@ namespace cal
 					e.Handled = true;
 					if (SelectedFilename.ToLower() == "cal.txt")
 					{
-						this.Hide();
+						this.DialogResult = DialogResult.OK;
 					}
 					else
 					{

@@ -40,7 +40,8 @@ namespace cal.Tests
 		{
 			frmCal cal = Start(2024, 11, 1);
 
-			foreach (string name in new[] { "cal.txt", "addressbook.txt", "anniversaries.txt", "birthdays.txt", "holidays.txt", "todo.txt", "shoppinglist.txt", "journal/template.txt" })
+			Assert.Equal(string.Empty, ReadData("cal.txt"));
+			foreach (string name in new[] { "addressbook.txt", "anniversaries.txt", "birthdays.txt", "holidays.txt", "todo.txt", "shoppinglist.txt", "journal/template.txt" })
 				Assert.StartsWith("//", ReadData(name));
 			Assert.True(Directory.Exists(Path.Combine(DataPath, "documents")));
 			Assert.Equal(new[] { "Thanksgiving" }, Lines(cal, 2024, 11, 28));
@@ -300,6 +301,7 @@ namespace cal.Tests
 			Assert.Equal(2, rows);
 			Assert.StartsWith("Dormelix Calendar - July 2024", cal.Text);
 			Assert.Equal(4, Get<int>(cal, "d"));
+			Assert.True(cal.Enabled);
 			Assert.Equal(new[] { Path.Combine(DataPath, "todo.txt") }, Started(editor, 1));
 		}
 	}
