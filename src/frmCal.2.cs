@@ -499,7 +499,7 @@ namespace cal
                     url = url + l.Text.Substring(i, 1);
                 }
 
-                clsCommon.OpenWithShell(url);
+                clsCommon.OpenWithShell(url.Replace("&&", "&"));
             }
             catch (Exception ex)
             {

@@ -524,7 +524,7 @@ namespace cal
                                                 }
                                                 else if (item_y.Length == 2)
                                                 {
-                                                    if (calitem_y > 50)
+                                                    if (calitem_y >= 50)
                                                     {
                                                         item_y = "19" + item_y;
                                                     }
@@ -1321,6 +1321,8 @@ namespace cal
                 ReadAnniversaries();
                 ReadHolidays();
 
+                // The shared document gets the handler once, however often the sheet is printed.
+                objPrintDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(objPrintDoc_PrintPage);
                 objPrintDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(objPrintDoc_PrintPage);
                 objPrintDoc.DefaultPageSettings.Landscape = true;
                 // Margins are in hundredths of an inch, so 25 is a quarter inch.

@@ -1100,13 +1100,18 @@ namespace cal
                 objFrmOptions.BuildControls();
                 objFrmOptions.ShowDialog();
 
-                // Runs after the dialog closes whether or not anything changed. Options and the
-                // journal, document and image file lists are reloaded, then the calendar is
-                // redrawn with its background at the current date.
+                // Runs after the dialog closes whether or not anything changed. Options, the data
+                // folder (its files and the watcher) and the journal, document and image file lists
+                // are reloaded, then the calendar is redrawn with its background at the current date.
                 this.LoadOptions();
+                clsCommon.CreateRequiredPathsAndFiles(Global.DataPath_Options, Global.DataPath_Data);
+                this.fileSystemWatcher1.Path = Global.DataPath_Data;
                 this.InitializeJournalFiles();
                 this.InitializeDocumentFiles();
                 this.InitializeImageFiles();
+                this.ReadBirthdays();
+                this.ReadAnniversaries();
+                this.ReadHolidays();
 
                 blnNeedRedrawBackground = true;
 
@@ -1156,11 +1161,9 @@ namespace cal
             {
                 Label objItem = (Label)mnuItem.SourceControl;
                 DoubleBufferPanel objPanel = (DoubleBufferPanel)mnuItem.SourceControl.Parent;
-                // Captured before the save so calbytes can be reduced by its length below.
-                string strItemDescription = objItem.Text;
 
                 // Anything but Yes, including Cancel or closing the box, leaves the item in place.
-                if (MessageBox.Show("Delete '" + objItem.Text.Trim() + "'?",
+                if (MessageBox.Show("Delete '" + objItem.Text.Replace("&&", "&").Trim() + "'?",
                              "Question", MessageBoxButtons.YesNoCancel)
                       != DialogResult.Yes)
                 {
@@ -1195,21 +1198,7 @@ namespace cal
 
                 this.RedrawDay(intMonth, intDay, intYear);
 
-                // The counters are adjusted here rather than recounted, and kept at 0 or above.
-                // calbytes drops by the description length plus 2, so a 10-character item lowers
-                // it by 12.
-                this.calitemcount = this.calitemcount - 1;
-                if (this.calitemcount < 0)
-                    this.calitemcount = 0;
-
-                this.calitemcount_month = this.calitemcount_month - 1;
-                if (this.calitemcount_month < 0)
-                    this.calitemcount_month = 0;
-
-                this.calbytes = this.calbytes - (strItemDescription.Length + 2);
-                if (this.calbytes < 0)
-                    this.calbytes = 0;
-
+                // ReadData has recounted the items and bytes of the saved file.
                 this.ShowStatusInfo();
             }
             catch (Exception)
@@ -1313,10 +1302,9 @@ namespace cal
                 intYear = Convert.ToInt16(objPanel.Name.Substring(1, 4));
                 intMonth = Convert.ToInt16(objPanel.Name.Substring(5, 2));
                 intDay = Convert.ToInt16(objPanel.Name.Substring(7, 2));
-                // Same save, reread and redraw as delete, but the holiday flags and the item and
-                // byte counters are left as they are.
+                // Same save, reread and redraw as delete.
                 this.SaveSingleItem(intYear, intMonth, intDay, objItem.Text, "complete", -1, -1, -1);
-                
+                this.ResetHolidayDisplayFlags();
                 this.ReadData(false);
 
                 if (this.NeverReadBirthdaysOrAnniversaries)

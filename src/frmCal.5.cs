@@ -494,7 +494,7 @@ namespace cal
 		{
 			try
 			{
-				System.Diagnostics.Process.Start("http://www.vendor-site.example/");
+				clsCommon.OpenWithShell("http://www.vendor-site.example/");
 			}
 			catch
 			{

@@ -59,7 +59,7 @@ namespace cal
 						{
 							if (ctrl.Name.StartsWith("lbl_") &&
 								!ctrl.Name.Contains("daymarker") &&
-								!ctrl.Name.Contains("anniversay") &&
+								!ctrl.Name.Contains("anniversary") &&
 								!ctrl.Name.Contains("birthday") &&
 								!ctrl.Name.Contains("holiday"))
 							{

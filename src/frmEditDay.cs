@@ -59,7 +59,7 @@ namespace cal
 			lblBirthdays.Text = strBirthdays;
 			txtDayItems.Text = strDayItems;
 			txtDayItems.SelectionStart = txtDayItems.Text.Length;
-			txtDayItems.Focus();
+			this.ActiveControl = txtDayItems;
 			// Filling the box raises TextChanged; only the user's changes count.
 			boolChanged = false;
 		}
@@ -67,7 +67,8 @@ namespace cal
 		/// <summary>
 		/// Writes the box to cal.txt. Every line not dated this day stays, in order; each non-blank
 		/// line of the box becomes "MM/DD/YYYY N description", dated by its own M/D/Y when it
-		/// starts with one, else by this day. The dates written are redrawn by EditDay.
+		/// starts with one, else by this day. The dates written are redrawn by EditDay. The previous
+		/// cal.txt is kept as cal.bak.
 		/// </summary>
 		private void SaveDay()
 		{
@@ -99,6 +100,7 @@ namespace cal
 					objFrmCal.RedrawDates.Add(dtItem);
 				}
 
+				if (File.Exists(strFilename)) File.Copy(strFilename, Global.DataPath_Data + "\\cal.bak", true);
 				File.WriteAllLines(strFilename, strLines.ToArray());
 				RedrawCal = true;
 			}

@@ -187,5 +187,23 @@ namespace cal.Tests
 			for (int i = 1; i < pages.Count; i++)
 				Assert.False(pages[i].SequenceEqual(pages[i - 1]), "page " + i);
 		}
+
+		[Fact]
+		public void EachPrintOfTheDaySheetDrawsItsPageOnce()
+		{
+			WriteData("cal.txt", "3/5/2024 N Dentist");
+			frmCal cal = Start(2024, 3, 1);
+			List<byte[]> pages = new List<byte[]>();
+
+			for (int i = 0; i < 2; i++)
+				WithDialogs(() => Get<ToolStripMenuItem>(cal, "mnuPrintDaySheet").PerformClick(), dialog =>
+				{
+					pages.Add(Page(((PrintPreviewDialog)dialog).Document));
+					dialog.Close();
+				});
+
+			Assert.Equal(2, pages.Count);
+			Assert.True(pages[1].SequenceEqual(pages[0]));
+		}
 	}
 }

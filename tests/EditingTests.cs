@@ -29,6 +29,8 @@ namespace cal.Tests
 				File.ReadAllLines(Path.Combine(DataPath, "cal.txt")));
 			Assert.Equal(new[] { "Old item", "New && item" }, Lines(cal, 2024, 3, 5));
 			Assert.Equal(new[] { "Later" }, Lines(cal, 2024, 3, 20));
+			Assert.Equal(new[] { "// note", "3/5/2024 N Old item", "3/6/2024 N Keep me", "3/5/24 N Two digit" },
+				File.ReadAllLines(Path.Combine(DataPath, "cal.bak")));
 		}
 
 		[Fact]
@@ -83,6 +85,7 @@ namespace cal.Tests
 		public void TheItemMenuCompletesHilightsAndDeletes()
 		{
 			WriteData("cal.txt", "3/5/2024 N Tea & cake", "3/5/2024 N Party");
+			WriteData("holidays.txt", "1,3,5,Spring Day");
 			frmCal cal = Start(2024, 3, 1);
 			ContextMenuStrip menu = Get<ContextMenuStrip>(cal, "mnuItem");
 
@@ -90,6 +93,7 @@ namespace cal.Tests
 			Get<ToolStripMenuItem>(cal, "mnuItemComplete").PerformClick();
 			menu.Close();
 			Assert.True(Line(cal, 2024, 3, 5, "Tea && cake*").Font.Strikeout);
+			Assert.NotNull(Line(cal, 2024, 3, 5, "Spring Day"));
 
 			OpenMenu(menu, Line(cal, 2024, 3, 5, "Party"));
 			Get<ToolStripMenuItem>(cal, "mnuItemHilight").PerformClick();
@@ -101,9 +105,10 @@ namespace cal.Tests
 			WithDialogs(() => Get<ToolStripMenuItem>(cal, "mnuItemDelete").PerformClick(), box => { question = MessageText(box); Press(box, "Yes"); });
 			menu.Close();
 
-			Assert.StartsWith("Delete 'Tea", question);
-			Assert.Equal(new[] { "Party!" }, Lines(cal, 2024, 3, 5));
+			Assert.Equal("Delete 'Tea & cake*'?", question);
+			Assert.Equal(new[] { "Spring Day", "Party!" }, Lines(cal, 2024, 3, 5));
 			Assert.Equal(new[] { "3/5/2024 N Party!" }, File.ReadAllLines(Path.Combine(DataPath, "cal.txt")));
+			Assert.StartsWith("1 total items   1 this month", Get<Label>(cal, "lblInfo").Text);
 		}
 
 		[Fact]

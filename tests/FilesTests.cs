@@ -124,7 +124,7 @@ namespace cal.Tests
 		[Fact]
 		public void ClickingALinkOpensItsAddress()
 		{
-			WriteData("cal.txt", "3/5/2024 N www.example.com/menu for lunch", "3/6/2024 N https://example.org/a*");
+			WriteData("cal.txt", "3/5/2024 N www.example.com/menu for lunch", "3/6/2024 N https://example.org/a?q=1&b=2*");
 			string opener = Recorder("xdg-open");
 			Environment.SetEnvironmentVariable("PATH", Path.GetDirectoryName(opener) + ":" + Environment.GetEnvironmentVariable("PATH"));
 			frmCal cal = Start(2024, 3, 1);
@@ -132,9 +132,9 @@ namespace cal.Tests
 			Assert.True(link.Font.Underline);
 
 			Call(link, "OnClick", EventArgs.Empty);
-			Call(Line(cal, 2024, 3, 6, "https://example.org/a*"), "OnClick", EventArgs.Empty);
+			Call(Line(cal, 2024, 3, 6, "https://example.org/a?q=1&&b=2*"), "OnClick", EventArgs.Empty);
 
-			Assert.Equal(new[] { "http://www.example.com/menu", "https://example.org/a" }, Started(opener, 2));
+			Assert.Equal(new[] { "http://www.example.com/menu", "https://example.org/a?q=1&b=2" }, Started(opener, 2));
 		}
 	}
 }

@@ -36,6 +36,16 @@ namespace cal.Tests
 		}
 
 		[Fact]
+		public void ATwoDigitYearFromFiftyIsInThe1900s()
+		{
+			WriteData("cal.txt", "12/20/50 N Old note");
+
+			frmCal cal = Start(1950, 12, 1);
+
+			Assert.Equal(new[] { "Old note" }, Lines(cal, 1950, 12, 20));
+		}
+
+		[Fact]
 		public void ANewDataFolderGetsItsFilesWithSampleHolidays()
 		{
 			frmCal cal = Start(2024, 11, 1);
@@ -223,6 +233,28 @@ namespace cal.Tests
 			Assert.False(again.blnShowHoliday);
 			Assert.Equal(36, again.intPrintTodoList);
 			Assert.Equal(DataPath, GetGlobal("DataPath_Data"));
+		}
+
+		[Fact]
+		public void ANewDataPathInOptionsShowsAndWatchesThatFoldersFiles()
+		{
+			WriteData("holidays.txt", "1,3,9,Old Day");
+			WriteData("other/holidays.txt", "1,3,10,New Day");
+			frmCal cal = Start(2024, 3, 1);
+			Assert.Equal(new[] { "Old Day" }, Lines(cal, 2024, 3, 9));
+
+			WithDialogs(() => Get<ToolStripMenuItem>(cal, "mnuOptions").PerformClick(), dialog =>
+			{
+				if (!(dialog is frmOptions)) { dialog.Close(); return; }
+				Get<TextBox>(dialog, "txtDataPath").Text = Path.Combine(DataPath, "other");
+				Press(dialog, "OK");
+			});
+			Assert.Empty(Lines(cal, 2024, 3, 9));
+			Assert.Equal(new[] { "New Day" }, Lines(cal, 2024, 3, 10));
+
+			WriteData("other/birthdays.txt", "3/11/2000 Zed");
+			Pump(() => Lines(cal, 2024, 3, 11).Count > 0);
+			Assert.Equal(new[] { "Zed (#24)" }, Lines(cal, 2024, 3, 11));
 		}
 
 		[Fact]
