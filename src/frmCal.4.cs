@@ -1100,22 +1100,13 @@ namespace cal
                 objFrmOptions.BuildControls();
                 objFrmOptions.ShowDialog();
 
-                // Runs after the dialog closes whether or not anything changed. Options, the data
-                // folder (its files and the watcher) and the journal, document and image file lists
-                // are reloaded, then the calendar is redrawn with its background at the current date.
+                // Runs after the dialog closes whether or not anything changed. Options and the
+                // data folder (its files and the watcher) are reloaded, then everything F5 reads is
+                // read again and the calendar redrawn with its background at the current date.
                 this.LoadOptions();
                 clsCommon.CreateRequiredPathsAndFiles(Global.DataPath_Options, Global.DataPath_Data);
                 this.fileSystemWatcher1.Path = Global.DataPath_Data;
-                this.InitializeJournalFiles();
-                this.InitializeDocumentFiles();
-                this.InitializeImageFiles();
-                this.ReadBirthdays();
-                this.ReadAnniversaries();
-                this.ReadHolidays();
-
-                blnNeedRedrawBackground = true;
-
-                this.DrawCal(new DateTime(this.y, this.m, this.d));
+                this.mnuRefresh_Click(sender, e);
             }
             catch (Exception objE)
             {
