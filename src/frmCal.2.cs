@@ -145,7 +145,7 @@ namespace cal
                     pic.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
 
                     pic.Image = picRedButton.Image;
-                    picRedButton.BackColor = p.BackColor;
+                    pic.BackColor = p.BackColor;
 
                     pic.Left = -1;
                     pic.Top = l.Top - 2;
@@ -494,7 +494,7 @@ namespace cal
                 for (int i = 0; i < l.Text.Length; i++)
                 {
                     // The address ends at the first space, '!' or '*'. Trailing notes and the
-                    // highlight or completed markers are therefore not passed to Process.Start.
+                    // highlight or completed markers are therefore not opened.
                     if ((l.Text.Substring(i, 1) == " ") || (l.Text.Substring(i, 1) == "!") || (l.Text.Substring(i, 1) == "*")) break ;
                     url = url + l.Text.Substring(i, 1);
                 }
@@ -594,6 +594,7 @@ namespace cal
         private void CopyJournalTemplate(string TemplateJournalFileName,
             string NewJournalFileName,string mm, string dd, string yyyy)
         {
+            TextReader objTextReaderTemplate = null;
             try
             {
                 // An existing journal file is never overwritten. Clicking a day that already has a
@@ -603,7 +604,7 @@ namespace cal
                     if (File.Exists(NewJournalFileName) == false)
                     {
                         FileInfo objFileInfoTemplate = new FileInfo(TemplateJournalFileName);
-                        TextReader objTextReaderTemplate = objFileInfoTemplate.OpenText();
+                        objTextReaderTemplate = objFileInfoTemplate.OpenText();
 
                         StreamWriter objStreamWriter = new StreamWriter(NewJournalFileName);
 
@@ -644,7 +645,10 @@ namespace cal
                 }
 
             }
-            catch { }
+            catch
+            {
+                if (objTextReaderTemplate != null) objTextReaderTemplate.Close();
+            }
         }
 
         private void picJournal_Click(object sender, EventArgs e)
@@ -1011,6 +1015,7 @@ namespace cal
                 }
 
                 f.Close();
+                f.Dispose();
             }
             catch (Exception) { }
         }

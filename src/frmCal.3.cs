@@ -1021,7 +1021,7 @@ namespace cal
                         {
                             foreach (clsUserDefinedDate ud in h.UserDefinedDates)
                             {
-                                if (ud.y == y)
+                                if (ud.y == aiYear)
                                 {
                                     return new System.DateTime(ud.y, ud.m, ud.d);
                                 }
@@ -1337,6 +1337,7 @@ namespace cal
                 EnablePreviewPrinting(ppd);
                 // Blocks until the preview is closed; printing is started from the preview window.
                 ppd.ShowDialog();
+                ppd.Dispose();
 
                 this.DateTimeStamp_Cal = new DateTime(1800, 1, 1);
                 this.DateTimeStamp_AddressBook = new DateTime(1800, 1, 1);

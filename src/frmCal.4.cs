@@ -347,13 +347,14 @@ namespace cal
                 int nIndTopMargin_LeftCol = 790;
                 // The shopping and to-do lists sit in the 815 column, starting at
                 // nIndTopMargin_RightCol. 9999 means no area is reserved, which is what any RowCnt
-                // other than 12, 24, 36 or 60 leaves.
+                // other than 12, 24, 36 or 60 leaves, unless the shopping list is printed.
                 int nIndLeftMargin_RightCol = 9999;
                 int nIndTopMargin_RightCol = 9999;
 				
 				// More to-do rows reserve more of the last column: 12 starts the list area at y
-				// 610, 24 at 420, 36 at 200, and 60 takes the whole column from y 10.
-				if (RowCnt==12)
+				// 610, 24 at 420, 36 at 200, and 60 takes the whole column from y 10. A shopping
+				// list without to-do rows gets the area of 12.
+				if (RowCnt==12 || (RowCnt==0 && this.blnPrintShoppingList))
 				{
                     nIndLeftMargin_RightCol = 815;
                     nIndTopMargin_RightCol = 610;
@@ -722,10 +723,18 @@ namespace cal
                 //
                 ev.HasMorePages = false;
                 busbrush.Dispose();
+                busbrush2.Dispose();
+                mypen.Dispose();
+                font1.Dispose();
+                font2.Dispose();
+                font2b.Dispose();
+                font3.Dispose();
+                font4.Dispose();
             }
             catch (Exception ex)
             {
                 String strException = ex.Message.ToString();
+                MessageBox.Show("Cannot print the day sheet. " + strException, "Error");
             }
         }
 
@@ -1022,6 +1031,7 @@ namespace cal
             {
                 frmReadme objFrmReadme = new frmReadme();
                 objFrmReadme.ShowDialog();
+                objFrmReadme.Dispose();
             }
             catch (Exception objE)
             {

@@ -293,6 +293,8 @@ namespace cal
 						Pen p11 = new Pen(Color.Red);
 					
 						ev.Graphics.DrawRectangle(p11, oRect);						
+						p11.Dispose();
+						oImgAttribs.Dispose();
 					}
 				}
 				
@@ -461,10 +463,19 @@ namespace cal
 				}
 				ev.HasMorePages = false;
 				brushBlack.Dispose();
+				brushGreen.Dispose();
+				penBlack.Dispose();
+				pNormalFont.Dispose();
+				pBoldFont.Dispose();
+				pStrikeoutFont.Dispose();
+				pHeadingFont.Dispose();
+				pDayNameFont.Dispose();
+				pHolidayNameFont.Dispose();
 			}
 			catch (Exception e)
 			{
 				string f = e.Message.ToString();
+				MessageBox.Show("Cannot print the calendar. " + f, "Error");
 			}
 		}
 		
@@ -587,6 +598,8 @@ namespace cal
 				
 				this.boolSavingSingleItem = true;
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+				TextReader sr = null;
+				TextWriter sw = null;
 				
 				try
 				{					
@@ -609,8 +622,8 @@ namespace cal
 					FilepathBackup = Global.DataPath_Data + "\\cal.bak";
 					Filepath = Global.DataPath_Data + "\\cal.new";
 					FileInfo f = new FileInfo(Filename);
-					TextReader sr = f.OpenText();
-					TextWriter sw = new StreamWriter(Filepath);
+					sr = f.OpenText();
+					sw = new StreamWriter(Filepath);
 					long Ctr=0;
 					
 					strBuff = sr.ReadLine();
@@ -742,6 +755,9 @@ namespace cal
 				}
 				catch (Exception ee)
 				{
+					if (sr != null) sr.Close();
+					if (sw != null) sw.Close();
+					MessageBox.Show("Cannot move the uncompleted items. " + ee.Message, "Error");
 				}
 				
 				this.Cursor = System.Windows.Forms.Cursors.Default;
@@ -837,8 +853,9 @@ namespace cal
 					File.Move(Filename, FilepathBackup);
 					File.Move(Filepath, Filename);
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show("Cannot save cal.txt. " + ex.Message, "Error");
 				}
 				
 				this.boolSavingSingleItem = false;

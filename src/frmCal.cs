@@ -363,6 +363,7 @@ namespace cal
             catch (Exception excep)
             {
                 string aMessage = excep.Message.ToString();
+                this.blnDrawingCalendar = false;
             }
         }
 
@@ -487,6 +488,7 @@ namespace cal
                 totalRows++;                                    // +1 for the day heading panel
                 cellHeight = 0;
                 cellWidth = 0;
+                extraHeight = 0;
                 if (intMain == 1)
                 {
                     // The height is shared by the week rows only, below the 23-pixel heading
@@ -495,8 +497,8 @@ namespace cal
                     cellHeight = (pMain2.Height - cTop) / (totalRows - 1);
                     cellWidth = pMain2.Width / 7;
                     // Calculate any pixels left over after rounding to integer and add them to the last row and column
-                    if (((totalRows - 1) * this.cellHeight) + cTop + (this.cellHeight + 1) < pMain2.Height)
-                        extraHeight = pMain2.Height - (((totalRows - 1) * this.cellHeight) + cTop + (this.cellHeight + 1));
+                    if (((totalRows - 2) * this.cellHeight) + cTop + (this.cellHeight + 1) < pMain2.Height)
+                        extraHeight = pMain2.Height - (((totalRows - 2) * this.cellHeight) + cTop + (this.cellHeight + 1));
                     // Cells are cellWidth + 1 wide so neighbours share one border line. With a
                     // width of 705 and cellWidth 100, 6*100 + 101 = 701, so extraWidth is 4 and
                     // goes to the Saturday column.
@@ -508,8 +510,8 @@ namespace cal
                     cellHeight = (pMain1.Height - cTop) / (totalRows - 1);
                     cellWidth = pMain1.Width / 7;
                     // Calculate any pixels left over after rounding to integer and add them to the last row and column
-                    if (((totalRows - 1) * this.cellHeight) + cTop + (this.cellHeight + 1) < pMain1.Height)
-                        extraHeight = pMain1.Height - (((totalRows - 1) * this.cellHeight) + cTop + (this.cellHeight + 1));
+                    if (((totalRows - 2) * this.cellHeight) + cTop + (this.cellHeight + 1) < pMain1.Height)
+                        extraHeight = pMain1.Height - (((totalRows - 2) * this.cellHeight) + cTop + (this.cellHeight + 1));
                     if ((6 * this.cellWidth) + (this.cellWidth + 1) < pMain1.Width)
                         extraWidth = pMain1.Width - ((6 * this.cellWidth) + (this.cellWidth + 1));
                 }
@@ -586,9 +588,9 @@ namespace cal
                     pTemp.Name = "p" + y.ToString() + m.ToString("00") + dDate.Day.ToString("00");
                     pTemp.Left = curCol * this.cellWidth;
                     pTemp.Top = (curRow * this.cellHeight) + cTop;
-                    // Leftover height goes only to cells in row index 5, the sixth week row.
+                    // Leftover height goes only to cells in the last week row.
                     // Leftover width goes only to column 6.
-                    pTemp.Height = this.cellHeight + 1 + ((curRow == 5) ? this.extraHeight : 0);
+                    pTemp.Height = this.cellHeight + 1 + ((curRow == totalRows - 2) ? this.extraHeight : 0);
                     pTemp.Width = this.cellWidth + 1 + ((curCol == 6) ? this.extraWidth : 0);
                     // Alpha 125 of 255 makes day cells partly transparent. Blank fill cells use
                     // 175 and the selected day uses 225.
@@ -782,7 +784,7 @@ namespace cal
                     pTemp.Name = "pPostFill" + System.Convert.ToString(i);
                     pTemp.Left = curCol * this.cellWidth;
                     pTemp.Top = (curRow * this.cellHeight) + cTop;
-                    pTemp.Height = this.cellHeight + 1 + ((curRow == 5) ? this.extraHeight : 0);
+                    pTemp.Height = this.cellHeight + 1 + ((curRow == totalRows - 2) ? this.extraHeight : 0);
                     pTemp.Width = this.cellWidth + 1 + ((curCol == 6) ? this.extraWidth : 0);
                     pTemp.BackColor = Color.FromArgb(175, colorFILLbg);
                     pTemp.BorderStyle = BorderStyle.FixedSingle;
@@ -812,12 +814,13 @@ namespace cal
                     pMain1.BringToFront();
                     intMain = 1;
                 }
-                // The flag is cleared only on this path, after the swap.
+                // The flag is cleared after the swap, or by the catch when the drawing fails.
                 this.blnDrawingCalendar = false;
             }
             catch (Exception excep)
             {
                 string aMessage = excep.Message.ToString();
+                this.blnDrawingCalendar = false;
             }
         }
 

@@ -178,12 +178,15 @@ namespace cal.Tests
 				pages.Add(Page(document));
 				cal.intPrintTodoList = 0;
 				pages.Add(Page(document));
+				// The shopping list prints without to-do rows too.
+				cal.blnPrintShoppingList = true;
+				pages.Add(Page(document));
 				Get<List<clsDayItem>>(cal, "DayItems").RemoveAll(i => i.m == 5);
 				pages.Add(Page(document));
 				dialog.Close();
 			});
 
-			Assert.Equal(4, pages.Count);
+			Assert.Equal(5, pages.Count);
 			for (int i = 1; i < pages.Count; i++)
 				Assert.False(pages[i].SequenceEqual(pages[i - 1]), "page " + i);
 		}

@@ -102,6 +102,12 @@ namespace cal.Tests
 			Application.DoEvents();
 
 			Assert.Equal(width + 20, Day(cal, 2024, 3, 13).Width);
+
+			// May 2024 has five week rows; the last one takes the pixels the rows leave over.
+			Call(cal, "DrawCal", new DateTime(2024, 5, 1));
+			cal.Height += 3 - (Surface(cal).Height - 23) % 5;
+			Application.DoEvents();
+			Assert.Equal(Surface(cal).Height, Day(cal, 2024, 5, 31).Bottom);
 		}
 
 		[Fact]
