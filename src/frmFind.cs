@@ -99,6 +99,7 @@ namespace cal
 				string[] TargetStrings = a.Split(Convert.ToChar(" "));
 
 				FoundDayItems = new ArrayList();
+				StreamReader r = null;
 				
 				try
 				{
@@ -120,7 +121,7 @@ namespace cal
 
 					pathandfilename = Global.DataPath_Data + "\\cal.txt";
 					FileInfo f = new FileInfo(pathandfilename);
-					StreamReader r = f.OpenText();
+					r = f.OpenText();
 					
 					int linecounter = 0;
 
@@ -138,6 +139,7 @@ namespace cal
 						y1 = string.Empty;
 						extra1 = string.Empty;
 						desc1 = string.Empty;
+						token = string.Empty;
 						charpos = 0;
 						state = 0;
 						exitdo = false;
@@ -405,7 +407,7 @@ namespace cal
 							} 
 							catch (Exception)
 							{
-								break;
+								continue;
 							}
 						}
 					}
@@ -433,14 +435,17 @@ namespace cal
 						txtFind.SelectAll();
 						txtFind.Focus(); 
 					}
-					lblBottom.Text = FoundDayItems.Count.ToString() + " item(s) found";
+					else
+						lblBottom.Text = FoundDayItems.Count.ToString() + " item(s) found";
 					lblBottom.Visible = true;
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show("Cannot search for '" + txtFind.Text + "'. " + ex.Message, "Error");
 				}
 				finally 
 				{
+					if (r != null) r.Close();
 					this.Cursor = System.Windows.Forms.Cursors.Default;
 					btnFind.Enabled = true;
 					gridFound.Focus();
@@ -568,7 +573,7 @@ namespace cal
 
 		private void txtFind_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.Return) 
+			if (e.KeyCode == Keys.Return && btnFind.Enabled) 
 			{
 				Find();
 			}

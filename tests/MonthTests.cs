@@ -308,11 +308,12 @@ namespace cal.Tests
 		[Fact]
 		public void FindListsMatchesAndGoesToTheChosenDate()
 		{
-			WriteData("cal.txt", "// find me not", "7/4/2024 N Fireworks at the lake", "7/5/2024 N Clean up");
+			WriteData("cal.txt", "// find me not", "7/3/2024 N", "7/4/2024 N Fireworks at the lake", "7/5/2024 N Clean up");
 			WriteData("todo.txt", "Buy lake permit");
 			string editor = Recorder("editor");
 			WriteData("options.txt", "Notepad.exe = " + editor);
 			frmCal cal = Start(2024, 3, 1);
+			File.Delete(Path.Combine(DataPath, "anniversaries.txt"));
 			List<string> messages = new List<string>();
 			int rows = 0;
 
@@ -320,14 +321,17 @@ namespace cal.Tests
 			{
 				TextBox text = Get<TextBox>(dialog, "txtFind");
 				DataGridView grid = Get<DataGridView>(dialog, "gridFound");
+				Action find = () => WithDialogs(() => Press(dialog, "Find"), box => { messages.Add(MessageText(box)); box.Close(); });
 				text.Text = "  ";
-				WithDialogs(() => Press(dialog, "Find"), box => { messages.Add(MessageText(box)); box.Close(); });
+				find();
 				Get<RadioButton>(dialog, "optAll").Checked = true;
 				text.Text = "LAKE";
-				Press(dialog, "Find");
+				find();
 				rows = grid.Rows.Count;
 				Assert.Equal("cal.txt", grid.Rows[0].Cells[0].Value);
 				Assert.Equal("todo.txt", grid.Rows[1].Cells[0].Value);
+				Directory.Delete(Path.Combine(DataPath, "documents"));
+				find();
 				grid.Rows[1].Selected = true;
 				Call(dialog, "gridFound_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 1));
 				grid.ClearSelection();
@@ -335,7 +339,9 @@ namespace cal.Tests
 				Call(dialog, "gridFound_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, 0));
 			});
 
-			Assert.Equal(new[] { "Enter something to find." }, messages);
+			Assert.Equal(2, messages.Count);
+			Assert.Equal("Enter something to find.", messages[0]);
+			Assert.StartsWith("Cannot search for 'LAKE'.", messages[1]);
 			Assert.Equal(2, rows);
 			Assert.StartsWith("Dormelix Calendar - July 2024", cal.Text);
 			Assert.Equal(4, Get<int>(cal, "d"));
