@@ -87,7 +87,7 @@ namespace cal
 			{
 			}
 		}
-		#region continuation
+
 		private void mnuShoppingList_Click(object sender, System.EventArgs e)
 		{
 			ShoppingList();
@@ -143,7 +143,6 @@ namespace cal
 			}
 		}
 
-		#endregion
 		#region Windows Form Designer generated code
 		protected override void Dispose(bool disposing)
 		{

@@ -16,7 +16,7 @@ namespace cal
 	public partial class frmCal : System.Windows.Forms.Form
 	{
 		// ================================================================
-		// cPrintCalendar
+		// objPrintCalendar_PrintPageCalendar
 		// ================================================================
 		protected void objPrintCalendar_PrintPageCalendar(object sender, PrintPageEventArgs ev)
 		{
