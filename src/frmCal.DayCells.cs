@@ -515,7 +515,7 @@ namespace cal
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
                 if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
 
-                LoadBirthdays();
+                EditBirthdays();
             }
             catch (Exception ex)
             {
@@ -547,7 +547,7 @@ namespace cal
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
                 if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
 
-                LoadAnniversaries();
+                EditAnniversaries();
             }
             catch (Exception ex)
             {

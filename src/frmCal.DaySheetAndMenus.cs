@@ -29,14 +29,14 @@ namespace cal
                 Font font3 = new Font("Arial", 9, FontStyle.Bold | FontStyle.Underline);
                 Font font4 = new Font("Arial", 9, FontStyle.Italic);
 
-                SolidBrush busbrush = new SolidBrush(System.Drawing.Color.Black);
-                SolidBrush busbrush2 = new SolidBrush(System.Drawing.Color.Green);
-                Pen mypen = new Pen(busbrush);
+                SolidBrush brushBlack = new SolidBrush(System.Drawing.Color.Black);
+                SolidBrush brushGreen = new SolidBrush(System.Drawing.Color.Green);
+                Pen mypen = new Pen(brushBlack);
 
                 ArrayList itemlist = new ArrayList(200);
                 // The argument is only an initial capacity; the list grows past it.
-                ArrayList itemlist4 = new ArrayList(minDayScrollWidth);
-                ArrayList itemlist5 = new ArrayList(minDayScrollWidth);
+                ArrayList itemlist4 = new ArrayList(100);
+                ArrayList itemlist5 = new ArrayList(100);
                 
                 int nItemWidth = 230;
                 
@@ -381,7 +381,7 @@ namespace cal
                 {
                     if (objpItem.IsHeading)
                     {
-                        ev.Graphics.DrawString(objpItem.Description, objpItem.pFont, busbrush, nIndLeftMargin, nIndTopMargin, new StringFormat());
+                        ev.Graphics.DrawString(objpItem.Description, objpItem.pFont, brushBlack, nIndLeftMargin, nIndTopMargin, new StringFormat());
                         // Headings advance a fixed 14 units, while other rows advance by the
                         // height of "X" in their own font.
                         nIndTopMargin = nIndTopMargin + 14;
@@ -482,7 +482,7 @@ namespace cal
                                 { }
                                 else
                                 {
-                                    ev.Graphics.DrawString(strSubItem, objpItem.pFont, busbrush, nIndLeftMargin, nIndTopMargin, new StringFormat());
+                                    ev.Graphics.DrawString(strSubItem, objpItem.pFont, brushBlack, nIndLeftMargin, nIndTopMargin, new StringFormat());
                                     nIndTopMargin = nIndTopMargin + (int)ev.Graphics.MeasureString("X", objpItem.pFont).Height;
 
                                     if (nIndTopMargin > 790)
@@ -594,7 +594,7 @@ namespace cal
 
                                 if (strSubItem != string.Empty)
                                 {
-                                    ev.Graphics.DrawString(strSubItem, objpItem.pFont, busbrush, nIndLeftMargin, nIndTopMargin, new StringFormat());
+                                    ev.Graphics.DrawString(strSubItem, objpItem.pFont, brushBlack, nIndLeftMargin, nIndTopMargin, new StringFormat());
                                     nIndTopMargin = nIndTopMargin + (int)ev.Graphics.MeasureString("X", objpItem.pFont).Height;
 
                                     if (nIndTopMargin > 790)
@@ -691,7 +691,7 @@ namespace cal
 
                             if (strSubItem != string.Empty)
                             {
-                                ev.Graphics.DrawString(strSubItem, objpItem.pFont, busbrush, nIndLeftMargin, nIndTopMargin, new StringFormat());
+                                ev.Graphics.DrawString(strSubItem, objpItem.pFont, brushBlack, nIndLeftMargin, nIndTopMargin, new StringFormat());
                                 nIndTopMargin = nIndTopMargin + (int)ev.Graphics.MeasureString("X", objpItem.pFont).Height;
 
                                 if (nIndTopMargin > 790)
@@ -722,8 +722,8 @@ namespace cal
                 // Completed
                 //
                 ev.HasMorePages = false;
-                busbrush.Dispose();
-                busbrush2.Dispose();
+                brushBlack.Dispose();
+                brushGreen.Dispose();
                 mypen.Dispose();
                 font1.Dispose();
                 font2.Dispose();
@@ -977,7 +977,7 @@ namespace cal
 
         #region Anniversaries
 
-        private void LoadAnniversaries()
+        private void EditAnniversaries()
         {
             try
             {
@@ -996,14 +996,14 @@ namespace cal
 
         private void mnuAnniversaries_Click(object sender, System.EventArgs e)
         {
-            LoadAnniversaries();
+            EditAnniversaries();
         }
 
         #endregion
 
         #region Birthdays
 
-        private void LoadBirthdays()
+        private void EditBirthdays()
         {
             try
             {
@@ -1149,7 +1149,7 @@ namespace cal
 
         private void mnuBirthdays_Click_1(object sender, System.EventArgs e)
         {
-            LoadBirthdays();
+            EditBirthdays();
         }
 
         #endregion

@@ -1047,17 +1047,17 @@ namespace cal
             {
                 string HolidayNames = string.Empty;
                 System.DateTime elemdate = new System.DateTime(aiYear, aiMonth, aiDay);
-                int wod = -1;
+                int dow = -1;
                 int daysthismonth = System.DateTime.DaysInMonth(aiYear, aiMonth);
                 string s = elemdate.DayOfWeek.ToString().ToLower();
-                if (s == "sunday") wod = 0;
-                else if (s == "monday") wod = 1;
-                else if (s == "tuesday") wod = 2;
-                else if (s == "wednesday") wod = 3;
-                else if (s == "thursday") wod = 4;
-                else if (s == "friday") wod = 5;
-                else if (s == "saturday") wod = 6;
-                else if (s == "sunday") wod = 7;
+                if (s == "sunday") dow = 0;
+                else if (s == "monday") dow = 1;
+                else if (s == "tuesday") dow = 2;
+                else if (s == "wednesday") dow = 3;
+                else if (s == "thursday") dow = 4;
+                else if (s == "friday") dow = 5;
+                else if (s == "saturday") dow = 6;
+                else if (s == "sunday") dow = 7;
 
                 // Days 29-31 keep weeknumber 0, so they can match only WeekNumber 99 holidays.
                 int weeknumber = 0;
@@ -1100,14 +1100,14 @@ namespace cal
                                 {
                                     if (blnIsLastWeek == true)
                                     {
-                                        if (h.DayOfWeek == wod)
+                                        if (h.DayOfWeek == dow)
                                         {
                                             h.Displayed = true;
                                             HolidayNames = HolidayNames + (HolidayNames.Length == 0 ? string.Empty : "\n") + h.HolidayName;   
                                         }
                                     }
                                 }
-                                else if (h.DayOfWeek == wod)
+                                else if (h.DayOfWeek == dow)
                                 {
                                     if (h.WeekNumber == weeknumber)
                                     {

@@ -237,10 +237,10 @@ namespace cal
 				double x1 = (double)(this.dmax + startDayOfWeek) / 7;
 				
 				weekCnt = (int)System.Math.Ceiling(x1);
-				// The space between the top and bottom margins, less minDayScrollWidth, is shared
+				// The space between the top and bottom margins, less 100, is shared
 				// equally by the rows.
 				cellHeight = (ev.PageBounds.Height - ev.MarginBounds.Top -
-					(ev.PageBounds.Height - ev.MarginBounds.Bottom) - minDayScrollWidth) / weekCnt;
+					(ev.PageBounds.Height - ev.MarginBounds.Bottom) - 100) / weekCnt;
 				
 				// Collects the top-left corners of the first and last cells. They are used only to
 				// place the background picture.
