@@ -472,7 +472,7 @@ namespace cal
                 {
                     // Substring(7) is the two-digit day, so "05" selects cell 5. Switching happens
                     // only when the panel is not docked to fill.
-                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
                 }
             }
             catch (Exception ex)
@@ -488,7 +488,7 @@ namespace cal
                 Label l = (Label)sender;
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
 
-                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
 
                 string url = string.Empty;
                 for (int i = 0; i < l.Text.Length; i++)
@@ -513,7 +513,7 @@ namespace cal
             {
                 Label l = (Label)sender;
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
-                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
 
                 EditBirthdays();
             }
@@ -529,7 +529,7 @@ namespace cal
             {
                 Label l = (Label)sender;
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
-                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
 
                 EditHolidays();
             }
@@ -545,7 +545,7 @@ namespace cal
             {
                 Label l = (Label)sender;
                 DoubleBufferPanel p = (DoubleBufferPanel)l.Parent;
-                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                if (p.Dock != System.Windows.Forms.DockStyle.Fill) SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
 
                 EditAnniversaries();
             }
@@ -564,7 +564,7 @@ namespace cal
                 
                 if (p.Dock != System.Windows.Forms.DockStyle.Fill)
                 {
-                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
                 }
               
             }
@@ -581,7 +581,7 @@ namespace cal
                 DoubleBufferPanel p = (DoubleBufferPanel)sender;
                 if (p.Dock != System.Windows.Forms.DockStyle.Fill)
                 {
-                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7).ToString()));
+                    SwitchCurrentDayCell(Int32.Parse(p.Name.Substring(7)));
                 }
             }
             catch (Exception ex)
@@ -815,8 +815,6 @@ namespace cal
                 int i = (int)(0.6 * this.Width);
                 int j = (int)(0.6 * this.Height);
 
-                int orig_j = j;
-
                 if (j < f.MinimumSize.Height) j = f.MinimumSize.Height;
                 if (i < f.MinimumSize.Width) i = f.MinimumSize.Width;
 
@@ -845,15 +843,6 @@ namespace cal
                         }
                     }
 
-                    int cur_yr = aiYear;
-                    int cur_mo = aiMonth;
-                    int cur_da = aiDay;
-                    DateTime dateCurDay = new DateTime(aiYear, aiMonth, aiDay);
-                    DateTime datePrevDay = dateCurDay.AddDays(-1);
-                    cur_da = datePrevDay.Day;
-                    cur_mo = datePrevDay.Month;
-                    cur_yr = datePrevDay.Year;
-
                     String ld_CurDayHeading = string.Empty;
 
                     if (blnShowBirthday == true)
@@ -873,7 +862,7 @@ namespace cal
                                     if (aiYear == bd.y) strOut += "Born"; else
                                     {
                                         strOut += "#";
-                                        strOut += Convert.ToString((aiYear - bd.y));
+                                        strOut += Convert.ToString(aiYear - bd.y);
                                     }
 
                                     if (bd.Accurate == false) strOut += "?";
@@ -897,7 +886,7 @@ namespace cal
                                     if (aiYear == an.y) strOut2 += "Occurred"; else
                                     {
                                         strOut2 += "#";
-                                        strOut2 += Convert.ToString((aiYear - an.y));
+                                        strOut2 += Convert.ToString(aiYear - an.y);
                                     }
 
                                     if (an.Accurate == false) strOut2 += "?";
@@ -969,8 +958,8 @@ namespace cal
                     {
                         if (aiDay < this.dmax)
                         {
-                            this.SwitchCurrentDayCell((aiDay + 1));
-                            aiDay = (this.d = (aiDay + 1));
+                            this.SwitchCurrentDayCell(aiDay + 1);
+                            aiDay = this.d = aiDay + 1;
                         }
                         else
                         {
@@ -978,7 +967,7 @@ namespace cal
                             // after it.
                             this.Goto_NextMonth();
                             this.SwitchCurrentDayCell(1);
-                            aiDay = (this.d = 1);
+                            aiDay = this.d = 1;
                             aiMonth = m;
                             aiYear = y;
                         }
@@ -987,8 +976,8 @@ namespace cal
                     {
                         if (aiDay > 1)
                         {
-                            this.SwitchCurrentDayCell((aiDay - 1));
-                            aiDay = (this.d = (aiDay - 1));
+                            this.SwitchCurrentDayCell(aiDay - 1);
+                            aiDay = this.d = aiDay - 1;
                         }
                         else
                         {
@@ -996,7 +985,7 @@ namespace cal
                             // month has changed.
                             this.Goto_PreviousMonth();
                             this.SwitchCurrentDayCell(dmax);
-                            aiDay = (this.d = dmax);
+                            aiDay = this.d = dmax;
                             aiMonth = m;
                             aiYear = y;
                         }
@@ -1004,7 +993,7 @@ namespace cal
                     else if (f.boolGotoToday == true)
                     {
                         this.Goto_Today();
-                        aiDay = (this.d);
+                        aiDay = this.d;
                         aiMonth = m;
                         aiYear = y;
                     }

@@ -178,7 +178,6 @@ namespace cal
                     #region "Day Heading"
 
                     pItem objpItem2 = new pItem();
-                    objpItem2 = new pItem();
                     objpItem2.pFont = font3;
                     objpItem2.Description = d1.ToLongDateString();
                     objpItem2.IsHeading = true;
@@ -196,7 +195,7 @@ namespace cal
                         {
                             // GetHolidayName can return several names joined by newlines, and each
                             // prints as its own italic row.
-                            char separator = Convert.ToChar("\n");
+                            char separator = '\n';
                             String[] holidays = holidayName.Split(separator);
 
                             foreach (String aHoliday in holidays)
@@ -816,7 +815,7 @@ namespace cal
 
         private void mnuExit_Click(object sender, EventArgs e)
         {
-            global::System.Windows.Forms.Application.Exit();
+            Application.Exit();
         }
 
         #endregion

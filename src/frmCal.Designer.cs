@@ -106,7 +106,7 @@ namespace cal
 				proceed = true;
 			else
 			{
-				if (System.DateTime.Now.Ticks - lastTimerTick_FileSystemWatcher > (10000))
+				if (System.DateTime.Now.Ticks - lastTimerTick_FileSystemWatcher > System.TimeSpan.TicksPerMillisecond)
 				{
 					proceed = true;
 				}

@@ -61,7 +61,7 @@ namespace cal
 					b = GetHolidayName(ps.y, ps.m, ps.d);
 					if (blnShowHoliday == true)
 						if (b != null)
-							foreach (string l in b.Split(System.Convert.ToChar("\n")))
+							foreach (string l in b.Split('\n'))
 							{
 								pSectionItem pSectionItem1 = new pSectionItem();
 								
@@ -557,7 +557,7 @@ namespace cal
 				// The journal picture's Tag holds the file name under the journal folder. Only Yes
 				// deletes the file. If the file is already gone, the entry is dropped and the
 				// picture reset without asking.
-				PictureBox p = (PictureBox)(mnuJournal.SourceControl);
+				PictureBox p = (PictureBox)mnuJournal.SourceControl;
 				string s = p.Tag.ToString();
 				string Filename = Global.DataPath_Data + "\\journal\\" + s;
 				if (File.Exists(Filename))
@@ -962,10 +962,8 @@ namespace cal
 				
 				sw.WriteLine(GetFileName(filename));
 				
-				string i;
-				foreach (string i_loopVariable in this.Mru)
+				foreach (string i in this.Mru)
 				{
-					i = i_loopVariable;
 					if (GetFileName(i.Trim().ToLower()) != GetFileName(filename.Trim().ToLower()))
 						sw.WriteLine(GetFileName(i));
 				}
@@ -991,10 +989,8 @@ namespace cal
 				s = s.Replace("&&", "&");
 				TextWriter sw = new StreamWriter(Global.DataPath_Data + "\\documents.mru");
 				
-				string i;
-				foreach (string i_loopVariable in this.Mru)
+				foreach (string i in this.Mru)
 				{
-					i = i_loopVariable;
 					if (GetFileName(i.Trim().ToLower()) != s.Trim().ToLower())
 						sw.WriteLine(GetFileName(i));
 				}

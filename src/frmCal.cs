@@ -168,10 +168,6 @@ namespace cal
                     pMain = pMain2;
 
                 DateTime dcurrent = new DateTime(aiYear, aiMonth, aiDay);
-                DateTime dback = dcurrent;
-                // dback is only stepped back into the previous month; nothing below reads it.
-                while (dback.Month == dcurrent.Month)
-                    dback = dback.AddDays(-1);
 
                 //
                 // Redraw and reformat 1 day
@@ -240,8 +236,6 @@ namespace cal
                         ptemp.Click += new EventHandler(picJournal_Click);
                         ptemp.Cursor = Cursors.Hand;
                         ptemp.ContextMenuStrip = mnuJournal;
-
-                        int dplace = ptemp.Left;
 
                         if (blnShowHoliday)
                         {
@@ -406,9 +400,6 @@ namespace cal
                 if (blnNeedRedrawBackground)
                     DrawBackground();
 
-                DateTime dback = dcurrent;
-                while (dback.Month == dcurrent.Month)
-                    dback = dback.AddDays(-1);
                 this.ShowToolbar();
                 //
                 //
@@ -652,8 +643,6 @@ namespace cal
                     ptemp.Click += new EventHandler(picJournal_Click);
                     ptemp.Cursor = Cursors.Hand;
                     ptemp.ContextMenuStrip = mnuJournal;
-
-                    int dplace = ptemp.Left;
 
                     if (blnShowHoliday)
                     {

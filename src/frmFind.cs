@@ -96,7 +96,7 @@ namespace cal
 				btnFind.Enabled = false;
 				a = txtFind.Text.ToLower();
 				// Words are split on single spaces and lowercased, so matching ignores case.
-				string[] TargetStrings = a.Split(Convert.ToChar(" "));
+				string[] TargetStrings = a.Split(' ');
 
 				FoundDayItems = new ArrayList();
 				StreamReader r = null;
